@@ -1,0 +1,42 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using DalraRo.Integrations.SelroTro.Domain.Interfaces;
+using DalraRo.Integrations.SelroTro.Infrastructure.Models;
+using DalraRo.Integrations.SelroTro.Domain.Models;
+
+namespace DalraRo.Integrations.SelroTro.Domain.BusinessLogic
+{
+    public class ArticleComparer : IArticleComparer
+    {
+        /// <summary>
+        /// An API article counts as an update when any database article equals it under the
+        /// PrimaryArticleDataDBO equality; otherwise it counts as an add. This is a linear search,
+        /// so the cost is the number of API articles times the number of database articles.
+        /// </summary>
+        public MotoProfilArticlesComparisonResult CompareArticlesBetweenMotoProfilAndProfiBiznes(IList<MotoProfilArticleDBO> articlesFromApi, IList<MotoProfilArticleDBO> articlesFromDb)
+        {
+            var articlesToAdd = new List<MotoProfilArticleDBO>();
+            var articlesToUpdate = new List<MotoProfilArticleDBO>();
+
+            foreach (var articleFromApi in articlesFromApi)
+            {
+                // Both sides are cast so that PrimaryArticleDataDBO's Equals is the one called.
+                var matchingArticle = articlesFromDb.FirstOrDefault(p => ((PrimaryArticleDataDBO)p).Equals((PrimaryArticleDataDBO)articleFromApi));
+
+                if (matchingArticle == null) articlesToAdd.Add(articleFromApi);
+                else
+                {
+                    // Duplicate API articles each land in the result once per occurrence.
+                    articlesToUpdate.Add(articleFromApi);
+                }
+            }
+
+            return new MotoProfilArticlesComparisonResult 
+            {
+                ArticlesToAdd = articlesToAdd,
+                ArticlesToUpdate = articlesToUpdate
+            };
+        }
+    }
+}
