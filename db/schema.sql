@@ -23,10 +23,41 @@ CREATE TABLE s_waluta (
     domyslna char(1) NOT NULL DEFAULT 'N'
 );
 
+-- Host: users and their rights in a branch
+CREATE TABLE uzytkownik (
+    uzyt_id integer PRIMARY KEY,
+    nazwa varchar(100) NOT NULL,
+    admin char(1) NOT NULL DEFAULT 'N'
+);
+
+CREATE TABLE uzytkownik_prawo (
+    uzyt_id integer NOT NULL REFERENCES uzytkownik,
+    filia_id integer NOT NULL,
+    prawo varchar(50) NOT NULL,
+    PRIMARY KEY (uzyt_id, filia_id, prawo)
+);
+
+-- Host: articles and their barcodes
+CREATE TABLE artykul (
+    art_id integer PRIMARY KEY,
+    nazwa varchar(200) NOT NULL,
+    rodzaj varchar(1) NOT NULL DEFAULT 'T',
+    prefiks varchar(10) NOT NULL,
+    indeks varchar(30) NOT NULL,
+    prefiks_indeks varchar(40) NOT NULL
+);
+
+CREATE TABLE artykul_kodkreskowy (
+    art_id integer NOT NULL REFERENCES artykul,
+    kod_kreskowy varchar(50) NOT NULL,
+    typ varchar(10) NOT NULL DEFAULT 'EAN'
+);
+
 -- 001 Dostawy: contractors' routes and deliveries, warehouse and sales documents
 CREATE TABLE kontrahent (
     kontr_id integer PRIMARY KEY,
-    skrot varchar(50) NOT NULL
+    skrot varchar(50) NOT NULL,
+    nazwa varchar(200)
 );
 
 CREATE TABLE s_trasa (

@@ -5,6 +5,9 @@ namespace SelroTro.Ogolne
 {
     public static class CLOgolne
     {
+        /// <summary>The branch the user works in; the host sets it at login.</summary>
+        public static int AktualnieWybranaFilia { get; set; }
+
         /// <summary>
         /// Digits of value in the given base, most significant first, zero-padded to digits.
         /// </summary>
