@@ -108,3 +108,48 @@ CREATE TABLE pozycja (
     dokmag_id integer REFERENCES dokument_mag,
     doksp_id integer REFERENCES dokument_sp
 );
+
+-- 008 Sprzedaz: prices and margins of lines, their sales sources, goods-receipt lock events
+-- A goods receipt is a warehouse document whose rodzaj is a receipt type's code (PZ, PW, PGW, INW, KO);
+-- kurs: the document's exchange rate
+ALTER TABLE dokument_mag ALTER COLUMN rodzaj TYPE varchar(3);
+ALTER TABLE dokument_mag ADD COLUMN IF NOT EXISTS kurs numeric NOT NULL DEFAULT 1;
+-- skonto: discount in percent; kurs: exchange rate (both may be missing)
+ALTER TABLE dokument_sp ADD COLUMN IF NOT EXISTS skonto numeric;
+ALTER TABLE dokument_sp ADD COLUMN IF NOT EXISTS kurs numeric;
+-- cena: net unit sale price; marza/narzut: margin/mark-up in percent; poz_id_pz: the receipt line
+-- the line's goods come from; wydana_terminalem 'T': dispatched by terminal
+ALTER TABLE pozycja ADD COLUMN IF NOT EXISTS art_id integer;
+ALTER TABLE pozycja ADD COLUMN IF NOT EXISTS ilosc numeric NOT NULL DEFAULT 0;
+ALTER TABLE pozycja ADD COLUMN IF NOT EXISTS cena numeric NOT NULL DEFAULT 0;
+ALTER TABLE pozycja ADD COLUMN IF NOT EXISTS cena_zakupu numeric NOT NULL DEFAULT 0;
+ALTER TABLE pozycja ADD COLUMN IF NOT EXISTS marza numeric;
+ALTER TABLE pozycja ADD COLUMN IF NOT EXISTS narzut numeric;
+ALTER TABLE pozycja ADD COLUMN IF NOT EXISTS poz_id_pz integer;
+ALTER TABLE pozycja ADD COLUMN IF NOT EXISTS wydana_terminalem char(1) NOT NULL DEFAULT 'N';
+
+-- Sales-source assignments asked for a line (0 = none); rodzaje_dokumentow: codes of the receipt
+-- types it may draw from
+CREATE TABLE pozycja_zrodlo_sprzedazy (
+    id serial PRIMARY KEY,
+    poz_id integer NOT NULL,
+    nr_magazynu integer NOT NULL,
+    art_id integer NOT NULL,
+    ilosc numeric NOT NULL,
+    art_id_nadrzedny integer NOT NULL,
+    poz_id_pz integer NOT NULL,
+    art_id_regenerowany integer NOT NULL,
+    poz_id_regenerowana integer NOT NULL,
+    ilosc_regenerowana numeric NOT NULL,
+    rodzaje_dokumentow varchar(50) NOT NULL
+);
+
+-- Lock events: line poz_id locks (ilosc > 0) or releases (ilosc < 0) receipt line poz_id_pz;
+-- rodzaj: the event type (GoodReceiptEntryLockEventType). Active locks are the sums per receipt line.
+CREATE TABLE blokada_dostawy_zdarzenie (
+    id serial PRIMARY KEY,
+    poz_id integer NOT NULL,
+    poz_id_pz integer NOT NULL,
+    ilosc numeric NOT NULL,
+    rodzaj integer NOT NULL
+);

@@ -13,6 +13,10 @@ namespace DalraRo.Example
         {
             ["schedule"] = Deliveries.Schedule,
             ["wz"] = Deliveries.WzByRoute,
+            ["margin"] = Sales.Margin,
+            ["source"] = Sales.Source,
+            ["lock"] = Sales.Lock,
+            ["release"] = Sales.Release,
         };
 
         [STAThread]

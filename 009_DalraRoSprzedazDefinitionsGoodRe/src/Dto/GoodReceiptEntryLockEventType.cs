@@ -43,6 +43,11 @@ namespace DalraRo.Sprzedaz.Definitions.GoodReceiptEntryLocks.Dto
         /// <summary>
         /// Zmieniono ilość pozycji (w trakcie edycji/wystawiania dokumentu) 
         /// </summary>
-        EntryQuantityChanged = 128
+        EntryQuantityChanged = 128,
+
+        /// <summary>
+        /// Zwolniono blokady pozycji przed ponownym przypisaniem źródła sprzedaży.
+        /// </summary>
+        Return = 256
     }
 }
