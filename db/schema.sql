@@ -108,3 +108,61 @@ CREATE TABLE pozycja (
     dokmag_id integer REFERENCES dokument_mag,
     doksp_id integer REFERENCES dokument_sp
 );
+
+-- 016 Depot: locations of a depot, articles in a depot with their available stock, the quantity
+-- of an article per location and its history
+CREATE TABLE magazyn_lokalizacja (
+    lok_id integer PRIMARY KEY,
+    nr_magazynu integer NOT NULL REFERENCES magazyn,
+    nazwa varchar(50) NOT NULL,
+    komis char(1) NOT NULL DEFAULT 'N',
+    komis_tymczasowy char(1) NOT NULL DEFAULT 'N'
+);
+
+-- stan / stan_komis: available regular / consignment stock of the article in the depot
+CREATE TABLE artykul_magazyn (
+    artmag_id integer PRIMARY KEY,
+    art_id integer NOT NULL REFERENCES artykul,
+    nr_magazynu integer NOT NULL REFERENCES magazyn,
+    stan numeric NOT NULL DEFAULT 0,
+    stan_komis numeric NOT NULL DEFAULT 0
+);
+
+CREATE TABLE artykul_magazyn_lokalizacja (
+    artmag_id integer NOT NULL REFERENCES artykul_magazyn,
+    lok_id integer NOT NULL REFERENCES magazyn_lokalizacja,
+    ilosc numeric NOT NULL,
+    domyslna char(1) NOT NULL DEFAULT 'N',
+    PRIMARY KEY (artmag_id, lok_id)
+);
+
+-- ilosc_przed NULL: the article was newly assigned to the location (moved from lok_id_zrodlowa, if given)
+CREATE TABLE artykul_magazyn_lokalizacja_historia (
+    hist_id serial PRIMARY KEY,
+    artmag_id integer NOT NULL REFERENCES artykul_magazyn,
+    lok_id integer NOT NULL REFERENCES magazyn_lokalizacja,
+    uzyt_id integer NOT NULL,
+    lok_id_zrodlowa integer,
+    ilosc_przed numeric,
+    ilosc numeric NOT NULL,
+    data timestamp NOT NULL DEFAULT now()
+);
+
+-- 013 DepotReleases: the delivery type chosen for a line, the line's sales sources by delivery
+-- type, and the releases made with a scanner
+ALTER TABLE pozycja ADD COLUMN IF NOT EXISTS dokument_dostawy_rodzaj varchar(5);
+
+CREATE TABLE pozycja_zrodlo (
+    poz_id integer NOT NULL REFERENCES pozycja,
+    dokument_dostawy_rodzaj varchar(5) NOT NULL,
+    ilosc numeric NOT NULL
+);
+
+CREATE TABLE pozycja_wydanie_skaner (
+    wyd_id serial PRIMARY KEY,
+    poz_id integer NOT NULL REFERENCES pozycja,
+    artmag_id integer NOT NULL,
+    lok_id integer NOT NULL,
+    ilosc numeric NOT NULL,
+    data timestamp NOT NULL DEFAULT now()
+);

@@ -13,6 +13,8 @@ namespace DalraRo.Example
         {
             ["schedule"] = Deliveries.Schedule,
             ["wz"] = Deliveries.WzByRoute,
+            ["locate"] = Depot.Locate,
+            ["release"] = Depot.Release,
         };
 
         [STAThread]
