@@ -166,3 +166,22 @@ CREATE TABLE pozycja_wydanie_skaner (
     ilosc numeric NOT NULL,
     data timestamp NOT NULL DEFAULT now()
 );
+
+-- 002/010/014 PrintTemplates: print templates of document types and the print settings' images
+-- rodzaj_dokumentu: the document type's database code (PZ, KO, ...); konfiguracja: the sections as JSON
+CREATE TABLE wydruk_szablon (
+    szablon_id integer PRIMARY KEY,
+    rodzaj_dokumentu varchar(5) NOT NULL,
+    data_wprowadzenia timestamp NOT NULL DEFAULT now(),
+    nazwa varchar(100) NOT NULL,
+    tresc_html text,
+    konfiguracja text
+);
+
+-- one row; logo: a complete img src, the other three: image bytes
+CREATE TABLE wydruk_ustawienia (
+    logo text,
+    logo_krd bytea,
+    logo_kod_kreskowy bytea,
+    logo_qr_ksef bytea
+);

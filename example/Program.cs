@@ -15,6 +15,9 @@ namespace DalraRo.Example
             ["wz"] = Deliveries.WzByRoute,
             ["locate"] = Depot.Locate,
             ["release"] = Depot.Release,
+            ["templates"] = PrintTemplates.List,
+            ["template-section"] = PrintTemplates.SwitchSection,
+            ["print-images"] = PrintTemplates.Images,
         };
 
         [STAThread]
