@@ -153,3 +153,71 @@ CREATE TABLE blokada_dostawy_zdarzenie (
     ilosc numeric NOT NULL,
     rodzaj integer NOT NULL
 );
+
+-- 016 Depot: locations of a depot, articles in a depot with their available stock, the quantity
+-- of an article per location and its history
+CREATE TABLE magazyn_lokalizacja (
+    lok_id integer PRIMARY KEY,
+    nr_magazynu integer NOT NULL REFERENCES magazyn,
+    nazwa varchar(50) NOT NULL,
+    komis char(1) NOT NULL DEFAULT 'N',
+    komis_tymczasowy char(1) NOT NULL DEFAULT 'N'
+);
+
+-- stan / stan_komis: available regular / consignment stock of the article in the depot
+CREATE TABLE artykul_magazyn (
+    artmag_id integer PRIMARY KEY,
+    art_id integer NOT NULL REFERENCES artykul,
+    nr_magazynu integer NOT NULL REFERENCES magazyn,
+    stan numeric NOT NULL DEFAULT 0,
+    stan_komis numeric NOT NULL DEFAULT 0
+);
+
+CREATE TABLE artykul_magazyn_lokalizacja (
+    artmag_id integer NOT NULL REFERENCES artykul_magazyn,
+    lok_id integer NOT NULL REFERENCES magazyn_lokalizacja,
+    ilosc numeric NOT NULL,
+    domyslna char(1) NOT NULL DEFAULT 'N',
+    PRIMARY KEY (artmag_id, lok_id)
+);
+
+-- ilosc_przed NULL: the article was newly assigned to the location (moved from lok_id_zrodlowa, if given)
+CREATE TABLE artykul_magazyn_lokalizacja_historia (
+    hist_id serial PRIMARY KEY,
+    artmag_id integer NOT NULL REFERENCES artykul_magazyn,
+    lok_id integer NOT NULL REFERENCES magazyn_lokalizacja,
+    uzyt_id integer NOT NULL,
+    lok_id_zrodlowa integer,
+    ilosc_przed numeric,
+    ilosc numeric NOT NULL,
+    data timestamp NOT NULL DEFAULT now()
+);
+
+-- 013 DepotReleases: the releases of lines made with a scanner
+CREATE TABLE pozycja_wydanie_skaner (
+    wyd_id serial PRIMARY KEY,
+    poz_id integer NOT NULL REFERENCES pozycja,
+    artmag_id integer NOT NULL,
+    lok_id integer NOT NULL,
+    ilosc numeric NOT NULL,
+    data timestamp NOT NULL DEFAULT now()
+);
+
+-- 002/010/014 PrintTemplates: print templates of document types and the print settings' images
+-- rodzaj_dokumentu: the document type's database code (PZ, KO, ...); konfiguracja: the sections as JSON
+CREATE TABLE wydruk_szablon (
+    szablon_id integer PRIMARY KEY,
+    rodzaj_dokumentu varchar(5) NOT NULL,
+    data_wprowadzenia timestamp NOT NULL DEFAULT now(),
+    nazwa varchar(100) NOT NULL,
+    tresc_html text,
+    konfiguracja text
+);
+
+-- one row; logo: a complete img src, the other three: image bytes
+CREATE TABLE wydruk_ustawienia (
+    logo text,
+    logo_krd bytea,
+    logo_kod_kreskowy bytea,
+    logo_qr_ksef bytea
+);

@@ -16,7 +16,12 @@ namespace DalraRo.Example
             ["margin"] = Sales.Margin,
             ["source"] = Sales.Source,
             ["lock"] = Sales.Lock,
-            ["release"] = Sales.Release,
+            ["unlock"] = Sales.Unlock,
+            ["locate"] = Depot.Locate,
+            ["release"] = Depot.Release,
+            ["templates"] = PrintTemplates.List,
+            ["template-section"] = PrintTemplates.SwitchSection,
+            ["print-images"] = PrintTemplates.Images,
         };
 
         [STAThread]

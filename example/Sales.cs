@@ -66,10 +66,10 @@ namespace DalraRo.Example
         }
 
         /// <summary>
-        /// release &lt;entryId&gt; &lt;quantity&gt; &lt;eventType&gt;: releases the quantity, newest receipt first;
-        /// release &lt;entryId&gt; all &lt;eventTypeToRelease&gt; &lt;eventType&gt;: releases in full the locks of both types.
+        /// unlock &lt;entryId&gt; &lt;quantity&gt; &lt;eventType&gt;: releases the quantity, newest receipt first;
+        /// unlock &lt;entryId&gt; all &lt;eventTypeToRelease&gt; &lt;eventType&gt;: releases in full the locks of both types.
         /// </summary>
-        public static void Release(string[] args)
+        public static void Unlock(string[] args)
         {
             var service = NewLockReleaseService();
             if (args[1] == "all")
