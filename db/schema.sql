@@ -108,3 +108,27 @@ CREATE TABLE pozycja (
     dokmag_id integer REFERENCES dokument_mag,
     doksp_id integer REFERENCES dokument_sp
 );
+
+-- 006/012/017/018 SelroTro integration: the supplier's online accounts and its stock of the articles
+-- mpf 'T' = the contractor is the supplier whose price lists are synchronised
+ALTER TABLE kontrahent ADD COLUMN IF NOT EXISTS mpf char(1) NOT NULL DEFAULT 'N';
+
+-- adres_ws1 (main) and adres_ws2 (backup): the service's base addresses, ending with '/'
+CREATE TABLE dostawca_online (
+    kontr_id integer NOT NULL REFERENCES kontrahent,
+    k_fiks varchar(50),
+    k_motonet varchar(50),
+    adres_ws1 varchar(200),
+    adres_ws2 varchar(200),
+    aktywny char(1) NOT NULL DEFAULT 'T'
+);
+
+-- column order as 012's positional insert from its staging table needs
+CREATE TABLE artykul_selrotro (
+    art_id integer PRIMARY KEY REFERENCES artykul,
+    art_rodzaj varchar(1) NOT NULL,
+    stan_magazyn_chorzow integer NOT NULL,
+    stan_magazyn_warszawa integer NOT NULL,
+    stan_magazyn_swiebodzin integer NOT NULL,
+    minimalna_ilosc_zamowienia integer NOT NULL
+);

@@ -14,10 +14,10 @@ namespace DalraRo.Integrations.SelroTro.Domain.BusinessLogic
         /// PrimaryArticleDataDBO equality; otherwise it counts as an add. This is a linear search,
         /// so the cost is the number of API articles times the number of database articles.
         /// </summary>
-        public MotoProfilArticlesComparisonResult CompareArticlesBetweenMotoProfilAndProfiBiznes(IList<MotoProfilArticleDBO> articlesFromApi, IList<MotoProfilArticleDBO> articlesFromDb)
+        public MotoProfilArticlesComparisonResult CompareArticlesBetweenMotoProfilAndProfiBiznes(IList<SelroTroArticleDBO> articlesFromApi, IList<SelroTroArticleDBO> articlesFromDb)
         {
-            var articlesToAdd = new List<MotoProfilArticleDBO>();
-            var articlesToUpdate = new List<MotoProfilArticleDBO>();
+            var articlesToAdd = new List<SelroTroArticleDBO>();
+            var articlesToUpdate = new List<SelroTroArticleDBO>();
 
             foreach (var articleFromApi in articlesFromApi)
             {

@@ -12,6 +12,6 @@ namespace DalraRo.Integrations.SelroTro.Domain.Interfaces
     {
         /// <param name="articlesFromApi">Articles from API (MotoProfil supplier)</param>
         /// <param name="articlesFromDb">Articles from ProfiBiznes database (MotoProfil supplier)</param>
-        MotoProfilArticlesComparisonResult CompareArticlesBetweenMotoProfilAndProfiBiznes(IList<MotoProfilArticleDBO> articlesFromApi, IList<MotoProfilArticleDBO> articlesFromDb);
+        MotoProfilArticlesComparisonResult CompareArticlesBetweenMotoProfilAndProfiBiznes(IList<SelroTroArticleDBO> articlesFromApi, IList<SelroTroArticleDBO> articlesFromDb);
     }
 }

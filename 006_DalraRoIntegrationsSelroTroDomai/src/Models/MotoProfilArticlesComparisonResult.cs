@@ -8,7 +8,7 @@ namespace DalraRo.Integrations.SelroTro.Domain.Models
     /// </summary>
     public class MotoProfilArticlesComparisonResult
     {
-        public List<MotoProfilArticleDBO> ArticlesToAdd { get; set; }
-        public List<MotoProfilArticleDBO> ArticlesToUpdate { get; set; }
+        public List<SelroTroArticleDBO> ArticlesToAdd { get; set; }
+        public List<SelroTroArticleDBO> ArticlesToUpdate { get; set; }
     }
 }

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using DalraRo.OnlineSuppliers.Infrastructure.Repositories;
-using OnlineSuppliers.Structures.Interfaces;
+using DalraRo.OnlineSuppliers.Infrastructure.Interfaces;
 using DalraRo.Integrations.SelroTro.API.Apis;
 using DalraRo.Integrations.SelroTro.API.Interfaces;
 using DalraRo.Integrations.SelroTro.Infrastructure.Coordinators;
@@ -24,15 +24,15 @@ namespace DalraRo.Integrations.SelroTro.Domain.Services
         /// <summary>
         /// MPF - Moto-profil
         /// </summary>
-        readonly IMotoProfilOnlineSupplierRepository _mpfOnlineSuppliersRepo;
+        readonly ISelroTroOnlineSupplierRepository _mpfOnlineSuppliersRepo;
         readonly IMotoProfilArticleApi _mpfArticleApi;
-        readonly IMotoProfilReadArticleRepository _mpfArticleRepo;
+        readonly ISelroTroReadArticleRepository _mpfArticleRepo;
         readonly IArticleComparer _articleComparer;
 
         public ArticlesService()
         {
             _mpfOnlineSuppliersRepo = new OnlineSupplierRepository();
-            _mpfArticleRepo = new MotoProfilArticleRepository();
+            _mpfArticleRepo = new SelroTroArticleRepository();
             _mpfArticleApi = new ArticleApi();
             _articleComparer = new ArticleComparer();
         }
@@ -46,8 +46,8 @@ namespace DalraRo.Integrations.SelroTro.Domain.Services
 
             try
             {
-                var onlineSuppliers = _mpfOnlineSuppliersRepo.GetAllMotoProfilOnlineSuppliers();
-                var articlesFromApi = new List<MotoProfilArticleDBO>();
+                var onlineSuppliers = _mpfOnlineSuppliersRepo.GetAllSelroTroOnlineSuppliers();
+                var articlesFromApi = new List<SelroTroArticleDBO>();
 
                 // Suppliers missing either the Motonet number or the account number are skipped
                 // without an error.
@@ -81,14 +81,14 @@ namespace DalraRo.Integrations.SelroTro.Domain.Services
                 // The steps run in this order: both temp tables must exist before they are filled,
                 // and the second is filled from the first. Update runs before add, and the drops
                 // run last.
-                articlesCoordinator.CreateTempArtykulMotoprofilTable();
-                articlesCoordinator.CreateSecondTempArtykulMotoprofilTable();
-                articlesCoordinator.InsertIntoTempArtykulMotoprofilTable(articlesFromApi);
-                articlesCoordinator.InsertIntoSecondTempArtykulMotoprofilTable();
-                articlesCoordinator.UpdateMotoProfilArticles();
-                articlesCoordinator.AddMotoProfilArticles();
-                articlesCoordinator.DropSecondTempArtykulMotoprofilTable();
-                articlesCoordinator.DropTempArtykulMotoprofilTable();
+                articlesCoordinator.CreateTempArtykulSelrotroTable();
+                articlesCoordinator.CreateSecondTempArtykulSelrotroTable();
+                articlesCoordinator.InsertIntoTempArtykulSelrotroTable(articlesFromApi);
+                articlesCoordinator.InsertIntoSecondTempArtykulSelrotroTable();
+                articlesCoordinator.UpdateSelroTroArticles();
+                articlesCoordinator.AddSelroTroArticles();
+                articlesCoordinator.DropSecondTempArtykulSelrotroTable();
+                articlesCoordinator.DropTempArtykulSelrotroTable();
             }
             catch (Exception ex)
             {

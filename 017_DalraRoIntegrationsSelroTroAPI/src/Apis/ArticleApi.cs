@@ -1,4 +1,4 @@
-using MotoProfil.MotoDB.WSMotoOfertaRef;
+using SelroTro.MotoDB.WSMotoOfertaRef;
 using DalraRo.Integrations.SelroTro.Infrastructure.Models;
 using System;
 using System.Collections.Generic;
@@ -12,12 +12,12 @@ namespace DalraRo.Integrations.SelroTro.API.Apis
         private WSMotoOferta _mpfWs;
 
 
-        public List<MotoProfilArticleDBO> GetMotoProfilArticles(string accountNumber, string motonetNumber, string mainUrl, string backupUrl)
+        public List<SelroTroArticleDBO> GetMotoProfilArticles(string accountNumber, string motonetNumber, string mainUrl, string backupUrl)
         {
             // The main address is tried first, and the backup only when the main one throws or
             // returns nothing.
             var urls = new string[] { mainUrl, backupUrl };
-            var result = new List<MotoProfilArticleDBO>();
+            var result = new List<SelroTroArticleDBO>();
             var exceptionMesages = new List<string>();
             foreach (var url in urls)
             {
@@ -51,7 +51,7 @@ namespace DalraRo.Integrations.SelroTro.API.Apis
 
         }
 
-        private List<MotoProfilArticleDBO> GetMotoProfilArticles(string accountNumber, string motonetNumber, string url)
+        private List<SelroTroArticleDBO> GetMotoProfilArticles(string accountNumber, string motonetNumber, string url)
         {
             try
             {
@@ -82,9 +82,9 @@ namespace DalraRo.Integrations.SelroTro.API.Apis
             }
         }
 
-        private List<MotoProfilArticleDBO> CreateMotoProfilArticleDBOObjects(string[] articlesData)
+        private List<SelroTroArticleDBO> CreateMotoProfilArticleDBOObjects(string[] articlesData)
         {
-            var result = new List<MotoProfilArticleDBO>();
+            var result = new List<SelroTroArticleDBO>();
 
             // Index 0 is skipped, so the first row of the response is treated as a header and
             // never becomes an article.
@@ -97,7 +97,7 @@ namespace DalraRo.Integrations.SelroTro.API.Apis
                 var prefix = ExtractStringFromMotoProfil(splitedArticleRecord[0]);
                 var index = ExtractStringFromMotoProfil(splitedArticleRecord[1]);
 
-                result.Add(new MotoProfilArticleDBO()
+                result.Add(new SelroTroArticleDBO()
                 {
                     Prefix = prefix,
                     Index = index,

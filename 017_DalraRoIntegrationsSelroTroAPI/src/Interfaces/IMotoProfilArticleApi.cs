@@ -9,6 +9,6 @@ namespace DalraRo.Integrations.SelroTro.API.Interfaces
         /// Returns the articles from the first address that gives data, and throws with the
         /// combined messages when both fail.
         /// </summary>
-        List<MotoProfilArticleDBO> GetMotoProfilArticles(string accountNumber, string motonetNumber, string mainUrl, string backupUrl);
+        List<SelroTroArticleDBO> GetMotoProfilArticles(string accountNumber, string motonetNumber, string mainUrl, string backupUrl);
     }
 }
