@@ -22,6 +22,7 @@ namespace DalraRo.Example
             ["templates"] = PrintTemplates.List,
             ["template-section"] = PrintTemplates.SwitchSection,
             ["print-images"] = PrintTemplates.Images,
+            ["sync"] = SupplierArticles.Synchronize,
         };
 
         [STAThread]
