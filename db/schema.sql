@@ -108,3 +108,11 @@ CREATE TABLE pozycja (
     dokmag_id integer REFERENCES dokument_mag,
     doksp_id integer REFERENCES dokument_sp
 );
+
+-- 007 NadawanieLokalizacji: articles' location codes per warehouse
+CREATE TABLE artykul_lokalizacja (
+    art_id integer NOT NULL REFERENCES artykul,
+    nr_magazynu integer NOT NULL REFERENCES magazyn,
+    lokalizacja varchar(50) NOT NULL,
+    PRIMARY KEY (art_id, nr_magazynu)
+);

@@ -13,6 +13,7 @@ namespace DalraRo.Example
         {
             ["schedule"] = Deliveries.Schedule,
             ["wz"] = Deliveries.WzByRoute,
+            ["location-window"] = Locations.Open,
         };
 
         [STAThread]

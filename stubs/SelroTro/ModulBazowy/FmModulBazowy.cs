@@ -8,6 +8,12 @@ namespace SelroTro.ModulBazowy
 {
     public class FmModulBazowy : Form
     {
+        /// <summary>The module forms see keys before their controls do (Esc closes a module).</summary>
+        public FmModulBazowy()
+        {
+            KeyPreview = true;
+        }
+
         public string Nazwa { get; set; }
         public string Opis { get; set; }
         public string Wersja { get; set; }
