@@ -245,3 +245,11 @@ CREATE TABLE artykul_selrotro (
     stan_magazyn_swiebodzin integer NOT NULL,
     minimalna_ilosc_zamowienia integer NOT NULL
 );
+
+-- 007 NadawanieLokalizacji: articles' location codes per warehouse
+CREATE TABLE artykul_lokalizacja (
+    art_id integer NOT NULL REFERENCES artykul,
+    nr_magazynu integer NOT NULL REFERENCES magazyn,
+    lokalizacja varchar(50) NOT NULL,
+    PRIMARY KEY (art_id, nr_magazynu)
+);

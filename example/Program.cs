@@ -23,6 +23,7 @@ namespace DalraRo.Example
             ["template-section"] = PrintTemplates.SwitchSection,
             ["print-images"] = PrintTemplates.Images,
             ["sync"] = SupplierArticles.Synchronize,
+            ["location-window"] = Locations.Open,
         };
 
         [STAThread]
