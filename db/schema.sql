@@ -108,3 +108,24 @@ CREATE TABLE pozycja (
     dokmag_id integer REFERENCES dokument_mag,
     doksp_id integer REFERENCES dokument_sp
 );
+
+-- 003 JpkExport: host settings (key/value) and what the JPK export reads of documents
+-- Firma.* keys: the company's Nip, Nazwa, SymbolUS (tax office code), Ulica, NrDomu, KodPocztowy, Miejscowosc, Email
+CREATE TABLE konfiguracja (
+    klucz varchar(100) PRIMARY KEY,
+    wartosc text
+);
+
+ALTER TABLE kontrahent ADD COLUMN IF NOT EXISTS nip varchar(20);
+ALTER TABLE kontrahent ADD COLUMN IF NOT EXISTS adres varchar(200);
+ALTER TABLE artykul ADD COLUMN IF NOT EXISTS jm varchar(10) NOT NULL DEFAULT 'szt.';
+ALTER TABLE dokument_mag ADD COLUMN IF NOT EXISTS nr_magazynu integer;
+-- data_wystawienia: date of issue; nr_waluty: the invoice's currency
+ALTER TABLE dokument_sp ADD COLUMN IF NOT EXISTS data_wystawienia timestamp;
+ALTER TABLE dokument_sp ADD COLUMN IF NOT EXISTS kontr_id integer;
+ALTER TABLE dokument_sp ADD COLUMN IF NOT EXISTS nr_waluty integer;
+-- stawka_vat: the line's VAT rate as on the invoice ('23', '8', '5', '0', 'zw')
+ALTER TABLE pozycja ADD COLUMN IF NOT EXISTS art_id integer;
+ALTER TABLE pozycja ADD COLUMN IF NOT EXISTS ilosc numeric;
+ALTER TABLE pozycja ADD COLUMN IF NOT EXISTS cena_netto numeric;
+ALTER TABLE pozycja ADD COLUMN IF NOT EXISTS stawka_vat varchar(5);

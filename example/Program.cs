@@ -13,6 +13,7 @@ namespace DalraRo.Example
         {
             ["schedule"] = Deliveries.Schedule,
             ["wz"] = Deliveries.WzByRoute,
+            ["jpk"] = Jpk.Window,
         };
 
         [STAThread]
@@ -24,7 +25,10 @@ namespace DalraRo.Example
                 return 1;
             }
 
-            Mapper.Initialize(cfg => { });
+            Mapper.Initialize(cfg =>
+            {
+                Jpk.Maps(cfg);
+            });
             job(args.Skip(1).ToArray());
             return 0;
         }

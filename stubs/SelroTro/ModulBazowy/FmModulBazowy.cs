@@ -8,6 +8,12 @@ namespace SelroTro.ModulBazowy
 {
     public class FmModulBazowy : Form
     {
+        /// <summary>The modules' keys (Esc closes a module) reach the form first.</summary>
+        public FmModulBazowy()
+        {
+            KeyPreview = true;
+        }
+
         public string Nazwa { get; set; }
         public string Opis { get; set; }
         public string Wersja { get; set; }
