@@ -24,6 +24,7 @@ namespace DalraRo.Example
             ["print-images"] = PrintTemplates.Images,
             ["sync"] = SupplierArticles.Synchronize,
             ["location-window"] = Locations.Open,
+            ["jpk"] = Jpk.Window,
         };
 
         [STAThread]
@@ -35,7 +36,10 @@ namespace DalraRo.Example
                 return 1;
             }
 
-            Mapper.Initialize(cfg => { });
+            Mapper.Initialize(cfg =>
+            {
+                Jpk.Maps(cfg);
+            });
             job(args.Skip(1).ToArray());
             return 0;
         }
