@@ -108,3 +108,63 @@ CREATE TABLE pozycja (
     dokmag_id integer REFERENCES dokument_mag,
     doksp_id integer REFERENCES dokument_sp
 );
+
+-- 004 BaseLinker: articles offered to BaseLinker and their links; prices, VAT, contractors and rates they are priced with
+ALTER TABLE artykul
+    ADD COLUMN IF NOT EXISTS producent varchar(100),
+    ADD COLUMN IF NOT EXISTS opis text,
+    ADD COLUMN IF NOT EXISTS waga numeric(12,3),
+    ADD COLUMN IF NOT EXISTS nr_stawki_vat integer,
+    ADD COLUMN IF NOT EXISTS nr_motonet varchar(40),
+    ADD COLUMN IF NOT EXISTS podstawowa_cena_zbytu numeric(14,2),
+    ADD COLUMN IF NOT EXISTS nr_waluty_zbytu integer,
+    ADD COLUMN IF NOT EXISTS cena_bazowa numeric(14,2),
+    ADD COLUMN IF NOT EXISTS nr_waluty_bazowej integer,
+    ADD COLUMN IF NOT EXISTS nr_grupy_rabatowej integer,
+    ADD COLUMN IF NOT EXISTS narzut_cena_bazowa char(1);
+
+-- product_id, category_id: BaseLinker's ids, '' = not sent; a row offers the article
+CREATE TABLE artykul_baselinker (
+    art_id integer NOT NULL UNIQUE REFERENCES artykul,
+    product_id varchar(20) NOT NULL DEFAULT '',
+    category_id varchar(20) NOT NULL DEFAULT ''
+);
+
+CREATE TABLE s_stawka_vat (
+    nr_stawki_vat integer PRIMARY KEY,
+    oznaczenie varchar(10) NOT NULL,
+    procent_vat numeric(5,2) NOT NULL
+);
+
+-- przelicznik: the prefix's price multiplier
+CREATE TABLE s_prefiks (
+    prefiks varchar(10) PRIMARY KEY,
+    przelicznik numeric(10,4) NOT NULL DEFAULT 1,
+    aktywny char(1) NOT NULL DEFAULT 'T'
+);
+
+-- rates in the default currency per unit
+ALTER TABLE s_waluta
+    ADD COLUMN IF NOT EXISTS kurs_exportowy numeric(10,4),
+    ADD COLUMN IF NOT EXISTS kurs_detaliczny numeric(10,4);
+
+ALTER TABLE kontrahent
+    ADD COLUMN IF NOT EXISTS filia_id integer NOT NULL DEFAULT 1,
+    ADD COLUMN IF NOT EXISTS nr_waluty integer NOT NULL DEFAULT 1,
+    ADD COLUMN IF NOT EXISTS wyliczanie_ujemnego_rabatu char(1) NOT NULL DEFAULT 'N';
+
+-- rabat: percent off the sales price; below 0 a markup
+CREATE TABLE kontrahent_rabat (
+    kontr_id integer NOT NULL REFERENCES kontrahent,
+    nr_grupy_rabatowej integer NOT NULL,
+    rabat numeric(6,2) NOT NULL,
+    PRIMARY KEY (kontr_id, nr_grupy_rabatowej)
+);
+
+CREATE TABLE baselinker_log (
+    id serial PRIMARY KEY,
+    data timestamp NOT NULL,
+    metoda varchar(50) NOT NULL,
+    zapytanie text,
+    odpowiedz text
+);

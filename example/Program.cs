@@ -13,6 +13,7 @@ namespace DalraRo.Example
         {
             ["schedule"] = Deliveries.Schedule,
             ["wz"] = Deliveries.WzByRoute,
+            ["baselinker"] = BaseLinkerModule.Window,
         };
 
         [STAThread]

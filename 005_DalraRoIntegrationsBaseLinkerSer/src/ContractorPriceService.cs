@@ -48,7 +48,7 @@ namespace DalraRo.Integrations.BaseLinker.Services
                         indexDefaultMagazine,
                         connection,
                         exchangeRates,
-                        articleCode
+                        (ArticleDataRowMapped)articleCode
                     );
             }
         }

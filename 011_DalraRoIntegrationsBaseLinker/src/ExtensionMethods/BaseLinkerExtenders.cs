@@ -1,5 +1,5 @@
 using System;
-using MotoProfil.MotoDB;
+using SelroTro.MotoDB;
 using DalraRo.Integrations.BaseLinker.Entities;
 
 namespace DalraRo.Integrations.BaseLinker.ExtensionMethods

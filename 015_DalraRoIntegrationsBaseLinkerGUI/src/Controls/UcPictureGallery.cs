@@ -170,7 +170,7 @@ namespace DalraRo.Integrations.BaseLinker.GUI.Controls
                 switch (stringType)
                 {
                     case ImageStringType.Url:
-                    case ImageStringType.WebPath:
+                    case ImageStringType.BaseLinkerUrl:
                         imageInfo.Name = image;
                         // Web images are downloaded to a temp file, and that file becomes the
                         // original path. The image string itself stays as the name and the
@@ -179,7 +179,7 @@ namespace DalraRo.Integrations.BaseLinker.GUI.Controls
                         imageInfo.TempPath = null;
                         break;
 
-                    case ImageStringType.PC_Path:
+                    case ImageStringType.LocalFile:
 
                         // A local file already inside the temp folder is used as its own temp
                         // copy. Any other local file is copied there first.
@@ -193,7 +193,7 @@ namespace DalraRo.Integrations.BaseLinker.GUI.Controls
 
                     // An unrecognised string stops the whole load without a redraw. Entries added
                     // before it remain in ImagesInfo.
-                    case ImageStringType.Undefined:
+                    case ImageStringType.NotRecognized:
                         return;
                 }
                

@@ -28,10 +28,9 @@ namespace DalraRo.Integrations.BaseLinker.Parameters.Products
 
 
             List<List<JToken>> finalArray = JArray.FromObject(products).Select(x => x.Values().ToList()).ToList();
-        // The storage id goes out under "StorageId" here, not "storage_id".
         return  JsonConvert.SerializeObject(new JObject() { 
                      { "products",JToken.FromObject(finalArray)}, 
-                     {"StorageId",StorageId }});
+                     {"storage_id",StorageId }});
                     
         
 
