@@ -47,6 +47,25 @@ namespace DalraRo.Tests
             return server;
         }
 
+        /// <summary>Three articles offered to BaseLinker, their VAT, prefixes and rates, and contractor 1 with 10% off group 10.</summary>
+        public static void ArrangeArticles()
+        {
+            Db.Execute(@"TRUNCATE artykul_baselinker, kontrahent_rabat, artykul_kodkreskowy, artykul, kontrahent, s_waluta, s_stawka_vat, s_prefiks, magazyn CASCADE;
+                INSERT INTO s_waluta (nr_waluty, symbol, domyslna, kurs_exportowy, kurs_detaliczny) VALUES (1, 'PLN', 'T', 1, 1), (2, 'EUR', 'N', 4.25, 4.30);
+                INSERT INTO s_stawka_vat VALUES (1, '23', 23), (2, '8', 8), (3, 'zw', 0);
+                INSERT INTO s_prefiks VALUES ('BOS', 1.10, 'T'), ('FIL', 1, 'T');
+                INSERT INTO magazyn (nr_magazynu, nazwa, filia_id, glowny_dla_filii) VALUES (1, 'Główny', 1, 'T');
+                INSERT INTO kontrahent (kontr_id, skrot, nazwa, filia_id, nr_waluty) VALUES (1, 'ACME', 'ACME Sp. z o.o.', 1, 1);
+                INSERT INTO kontrahent_rabat VALUES (1, 10, 10);
+                INSERT INTO artykul (art_id, nazwa, prefiks, indeks, prefiks_indeks, producent, opis, waga, nr_stawki_vat, nr_motonet,
+                    podstawowa_cena_zbytu, nr_waluty_zbytu, cena_bazowa, nr_waluty_bazowej, nr_grupy_rabatowej, narzut_cena_bazowa) VALUES
+                    (1, 'Filtr oleju', 'FIL', '0001', 'FIL0001', 'Filtron', 'Filtr oleju silnikowego', 0.3, 1, 'FIL0001', 100, 1, 60, 1, 10, 'N'),
+                    (2, 'Świeca zapłonowa', 'BOS', '0002', 'BOS0002', 'Bosch', 'Świeca', 0.05, 2, 'BOS0002', 20, 2, 12, 2, 10, 'N'),
+                    (3, 'Klocki hamulcowe', 'FIL', '0003', 'FIL0003', 'Filtron', 'Klocki', 1.2, 1, 'FIL0003', 150, 1, 90, 1, 10, 'N');
+                INSERT INTO artykul_kodkreskowy VALUES (1, '5900000000011', 'EAN');
+                INSERT INTO artykul_baselinker (art_id) VALUES (1), (2), (3);");
+        }
+
         public static void Configure()
         {
             ConfigLoader.CleanConfig();
@@ -101,20 +120,7 @@ namespace DalraRo.Tests
     {
         public BaseLinkerTests()
         {
-            Db.Execute(@"TRUNCATE artykul_baselinker, kontrahent_rabat, artykul_kodkreskowy, artykul, kontrahent, s_waluta, s_stawka_vat, s_prefiks, magazyn CASCADE;
-                INSERT INTO s_waluta (nr_waluty, symbol, domyslna, kurs_exportowy, kurs_detaliczny) VALUES (1, 'PLN', 'T', 1, 1), (2, 'EUR', 'N', 4.25, 4.30);
-                INSERT INTO s_stawka_vat VALUES (1, '23', 23), (2, '8', 8), (3, 'zw', 0);
-                INSERT INTO s_prefiks VALUES ('BOS', 1.10, 'T'), ('FIL', 1, 'T');
-                INSERT INTO magazyn (nr_magazynu, nazwa, filia_id, glowny_dla_filii) VALUES (1, 'Główny', 1, 'T');
-                INSERT INTO kontrahent (kontr_id, skrot, nazwa, filia_id, nr_waluty) VALUES (1, 'ACME', 'ACME Sp. z o.o.', 1, 1);
-                INSERT INTO kontrahent_rabat VALUES (1, 10, 10);
-                INSERT INTO artykul (art_id, nazwa, prefiks, indeks, prefiks_indeks, producent, opis, waga, nr_stawki_vat, nr_motonet,
-                    podstawowa_cena_zbytu, nr_waluty_zbytu, cena_bazowa, nr_waluty_bazowej, nr_grupy_rabatowej, narzut_cena_bazowa) VALUES
-                    (1, 'Filtr oleju', 'FIL', '0001', 'FIL0001', 'Filtron', 'Filtr oleju silnikowego', 0.3, 1, 'FIL0001', 100, 1, 60, 1, 10, 'N'),
-                    (2, 'Świeca zapłonowa', 'BOS', '0002', 'BOS0002', 'Bosch', 'Świeca', 0.05, 2, 'BOS0002', 20, 2, 12, 2, 10, 'N'),
-                    (3, 'Klocki hamulcowe', 'FIL', '0003', 'FIL0003', 'Filtron', 'Klocki', 1.2, 1, 'FIL0003', 150, 1, 90, 1, 10, 'N');
-                INSERT INTO artykul_kodkreskowy VALUES (1, '5900000000011', 'EAN');
-                INSERT INTO artykul_baselinker (art_id) VALUES (1), (2), (3);");
+            BaseLinkerStandIn.ArrangeArticles();
             BaseLinkerStandIn.Configure();
         }
 

@@ -26,6 +26,9 @@ namespace DalraRo.Integrations.BaseLinker.GUI.Forms
             tvCategories.AfterSelect += (sender, e) => _selectedCategory = e.Node?.Tag as Category;
         }
 
+        /// <summary>
+        /// Kategoria główna (id 0, także produktów bez kategorii) i kategorie magazynu.
+        /// </summary>
         public Category[] Categories { get; private set; } = new Category[0];
 
         /// <summary>
@@ -49,16 +52,17 @@ namespace DalraRo.Integrations.BaseLinker.GUI.Forms
                 response = cmd.GetCategories(new GetCategoriesParams(Config.DefaultStorageId));
 
             var categoriesResponse = JsonConvert.DeserializeObject<GetCategoriesResponse>(response.Content);
-            Categories = categoriesResponse?.Status == Status.SUCCESS ? categoriesResponse.categories : new Category[0];
+            Category[] categories = categoriesResponse?.Status == Status.SUCCESS ? categoriesResponse.categories : new Category[0];
             if (categoriesResponse?.Status != Status.SUCCESS)
                 FmModulBazowy.Teksty.Blad(ResponseHelper.HandleErrorResponse(response));
+            Categories = new[] { new Category(0, Config.MainCategoryname, 0) }.Concat(categories).ToArray();
 
             int selectedId = _selectedCategory?.category_id ?? -1;
             tvCategories.BeginUpdate();
             tvCategories.Nodes.Clear();
             TreeNode root = tvCategories.Nodes.Add(Config.MainCategoryname);
-            root.Tag = new Category(0, Config.MainCategoryname, 0);
-            AddNodes(root.Nodes, Categories.GenerateTree(c => c.category_id, c => c.parent_id));
+            root.Tag = Categories[0];
+            AddNodes(root.Nodes, categories.GenerateTree(c => c.category_id, c => c.parent_id));
             root.ExpandAll();
             tvCategories.EndUpdate();
             tvCategories.SelectedNode = FindNode(tvCategories.Nodes, selectedId);
