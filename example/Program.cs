@@ -25,6 +25,7 @@ namespace DalraRo.Example
             ["sync"] = SupplierArticles.Synchronize,
             ["location-window"] = Locations.Open,
             ["jpk"] = Jpk.Window,
+            ["baselinker"] = BaseLinkerModule.Window,
         };
 
         [STAThread]
