@@ -37,10 +37,7 @@ namespace DalraRo.Example
                 return 1;
             }
 
-            Mapper.Initialize(cfg =>
-            {
-                Jpk.Maps(cfg);
-            });
+            Mapper.Initialize(Jpk.Maps);
             job(args.Skip(1).ToArray());
             return 0;
         }
