@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -37,11 +35,7 @@ namespace DalraRo.Tests
 
         private static BaseLinkerApiServer Start()
         {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            var server = new BaseLinkerApiServer(port, Token);
+            var server = new BaseLinkerApiServer(Loopback.FreePort(), Token);
             server.Start();
             BaseLinkerModule.RouteImageHost();
             return server;

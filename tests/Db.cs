@@ -1,3 +1,5 @@
+using System.Net;
+using System.Net.Sockets;
 using Dapper;
 using SelroTro.MotoDB;
 using Xunit;
@@ -21,6 +23,21 @@ namespace DalraRo.Tests
         {
             using (var connection = SVDBManager.OpenConnection())
                 return connection.ExecuteScalar<T>(sql, param);
+        }
+    }
+
+    /// <summary>
+    /// A port free on this machine's loopback, for the stand-in servers the tests host.
+    /// </summary>
+    public static class Loopback
+    {
+        public static int FreePort()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            var port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return port;
         }
     }
 }

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using DalraRo.Integrations.SelroTro.API.Apis;
 using DalraRo.Integrations.SelroTro.Domain.BusinessLogic;
 using DalraRo.Integrations.SelroTro.Domain.Services;
@@ -24,10 +22,10 @@ namespace DalraRo.Tests
             const string header = "\"prefiks\";\"indeks\";\"rodzaj\";\"ch\";\"wa\";\"sw\";\"6\";\"7\";\"8\";\"9\";\"10\";\"11\";\"12\";\"min\"\n";
             File.WriteAllText(_first, header + Row("AB", "100", 5, 6, 7, 2) + Row("AB", "200", 1, 0, 3, 1));
             File.WriteAllText(_second, header + Row("ZZ", "999", 9, 9, 9, 9));
-            var port = FreePort();
+            var port = Loopback.FreePort();
             _server = new PriceListServer(port, new Dictionary<string, string> { ["F1"] = _first, ["F2"] = _second });
             _live = $"http://127.0.0.1:{port}/";
-            _dead = $"http://127.0.0.1:{FreePort()}/";
+            _dead = $"http://127.0.0.1:{Loopback.FreePort()}/";
 
             Db.Execute(@"TRUNCATE artykul_selrotro, dostawca_online, artykul, kontrahent CASCADE;
                 INSERT INTO kontrahent (kontr_id, skrot, mpf) VALUES (1, 'DOSTAWCA', 'T');
@@ -37,15 +35,6 @@ namespace DalraRo.Tests
 
         private static string Row(string prefix, string index, int chorzow, int warszawa, int swiebodzin, int minimum)
             => $"\"{prefix}\";\"{index}\";\"T\";\"{chorzow}\";\"{warszawa}\";\"{swiebodzin}\"{new string(';', 8)}\"{minimum}\"\n";
-
-        private static int FreePort()
-        {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            var port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            return port;
-        }
 
         public void Dispose()
         {
