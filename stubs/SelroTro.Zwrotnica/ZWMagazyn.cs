@@ -14,7 +14,7 @@ namespace SelroTro.Zwrotnica
         /// user and the least right asked for (Brak) narrow nothing.
         /// </summary>
         public DataTable ZwrocDaneMagazynow(int uzytId, int filiaId, bool tylkoAktywne, string uprawnienie)
-            => CLMagazyn.ZwrocTabele(
+            => SVDBManager.ZwrocTabele(
                 CLMagazyn.ZapytanieMagazynow + " WHERE filia_id = :filiaId AND (NOT :tylkoAktywne OR aktywny = 'T') ORDER BY nr_magazynu",
                 new { filiaId, tylkoAktywne });
 

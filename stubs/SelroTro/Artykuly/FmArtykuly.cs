@@ -2,7 +2,6 @@
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using Dapper;
 using SelroTro.MotoDB;
 using SelroTro.ObiektyDanych;
 
@@ -40,17 +39,10 @@ namespace SelroTro.Artykuly
         }
 
         private void Wczytaj()
-        {
-            using (var polaczenie = SVDBManager.OpenConnection())
-            {
-                var tabela = new DataTable();
-                tabela.Load(polaczenie.ExecuteReader(
-                    @"SELECT art_id ""Id"", prefiks_indeks ""Indeks"", nazwa ""Nazwa"" FROM artykul
-                      WHERE prefiks_indeks ILIKE :wzor OR nazwa ILIKE :wzor ORDER BY prefiks_indeks",
-                    new { wzor = "%" + _szukaj.Text + "%" }));
-                _lista.DataSource = tabela;
-            }
-        }
+            => _lista.DataSource = SVDBManager.ZwrocTabele(
+                @"SELECT art_id ""Id"", prefiks_indeks ""Indeks"", nazwa ""Nazwa"" FROM artykul
+                  WHERE prefiks_indeks ILIKE :wzor OR nazwa ILIKE :wzor ORDER BY prefiks_indeks",
+                new { wzor = "%" + _szukaj.Text + "%" });
 
         private void Wybierz()
         {

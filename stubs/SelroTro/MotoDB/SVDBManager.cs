@@ -2,6 +2,7 @@
 // the environment variable DALRARO_DB (an Npgsql connection string).
 using System;
 using System.Data;
+using Dapper;
 using Devart.Data.PostgreSql;
 
 namespace SelroTro.MotoDB
@@ -26,6 +27,19 @@ namespace SelroTro.MotoDB
             var connection = new PgSqlConnection(ParametryPolaczenia);
             connection.Open();
             return connection;
+        }
+
+        /// <summary>
+        /// The rows a query reads, as a table.
+        /// </summary>
+        public static DataTable ZwrocTabele(string sql, object parametry = null)
+        {
+            using (var polaczenie = OpenConnection())
+            {
+                var tabela = new DataTable();
+                tabela.Load(polaczenie.ExecuteReader(sql, parametry));
+                return tabela;
+            }
         }
     }
 }

@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using Dapper;
 using SelroTro.MotoDB;
 
 namespace SelroTro.ObiektyDanych
@@ -30,22 +29,12 @@ namespace SelroTro.ObiektyDanych
         /// <summary>"T" for the branch's main warehouse, "N" otherwise.</summary>
         public string GlownyDlaFilii { get; }
         public bool ObslugaTerminali { get; }
-
-        public static DataTable ZwrocTabele(string sql, object parametry = null)
-        {
-            using (var polaczenie = SVDBManager.OpenConnection())
-            {
-                var tabela = new DataTable();
-                tabela.Load(polaczenie.ExecuteReader(sql, parametry));
-                return tabela;
-            }
-        }
     }
 
     public static class Magazyny
     {
         public static Dictionary<int, CLMagazyn> ZwrocMagazyny()
-            => CLMagazyn.ZwrocTabele(CLMagazyn.ZapytanieMagazynow).Rows.Cast<DataRow>()
+            => SVDBManager.ZwrocTabele(CLMagazyn.ZapytanieMagazynow).Rows.Cast<DataRow>()
                 .Select(w => new CLMagazyn(w))
                 .ToDictionary(m => m.NrMagazynu);
     }
