@@ -7,6 +7,7 @@ using System.Net;
 using System.Windows.Forms;
 using DalraRo.Integrations.BaseLinker;
 using DalraRo.Integrations.BaseLinker.Cmd;
+using DalraRo.Integrations.BaseLinker.Entities;
 using DalraRo.Integrations.BaseLinker.Entities.Response;
 using DalraRo.Integrations.BaseLinker.GUI.Controls;
 using DalraRo.Integrations.BaseLinker.GUI.Forms;
@@ -67,6 +68,15 @@ namespace DalraRo.Tests
             return form;
         }
 
+        /// <summary>Sends the local images of the given colours from the image tab.</summary>
+        private static void Send(UcBaseLinkerImageManager manager, string colours)
+        {
+            manager.LocalSourceImages = colours.Select(ImageFile).ToArray();
+            var source = BaseLinkerStandIn.Member<UcPictureGallery>(manager, "picGalSource");
+            source.SelectedImagesInformation.AddRange(source.ImagesInfo.Values);
+            BaseLinkerStandIn.Member<Button>(manager, "AddImageToBaseLinker").PerformClick();
+        }
+
         private static void Select(UcBaseLinkerImageManager manager, int index)
         {
             var box = BaseLinkerStandIn.Member<UcPictureGallery>(manager, "picGalBaseLinker").Controls.Cast<Control>()
@@ -90,26 +100,55 @@ namespace DalraRo.Tests
             using (var form = OpenImages(productId))
             {
                 var manager = BaseLinkerStandIn.Member<UcBaseLinkerImageManager>(form, "ucImageManagerTab");
-                Assert.Equal("Żarówka", BaseLinkerStandIn.Member<UcBaseLinkerProductEditDetails>(form, "ucProductDetailsTab").Article.Name);
+                var details = BaseLinkerStandIn.Member<UcBaseLinkerProductEditDetails>(form, "ucProductDetailsTab");
+                Assert.Equal("Żarówka", details.Article.Name);
                 var shown = BaseLinkerStandIn.Member<UcPictureGallery>(manager, "picGalBaseLinker").ImagesInfo.Values.Single();
                 Assert.Equal((0, true), (shown.Index, File.Exists(shown.OriginalPath)));
+                Assert.True(File.Exists(details.MainImageInfo.TempPath));
+                Assert.True(File.Exists(manager.MainImageInfo.TempPath));
             }
         }
 
         [Fact]
-        public void Sending_two_local_images_gives_the_product_both()
+        public void Sending_local_images_gives_the_product_them_and_keeps_them_after_a_tab_switch()
         {
             string productId = AddProduct("");
             using (var form = OpenImages(productId))
             {
                 var manager = BaseLinkerStandIn.Member<UcBaseLinkerImageManager>(form, "ucImageManagerTab");
-                manager.LocalSourceImages = new[] { ImageFile('R'), ImageFile('G') };
-                var source = BaseLinkerStandIn.Member<UcPictureGallery>(manager, "picGalSource");
-                source.SelectedImagesInformation.AddRange(source.ImagesInfo.Values);
-                BaseLinkerStandIn.Member<Button>(manager, "AddImageToBaseLinker").PerformClick();
+                Send(manager, "RG");
 
                 Assert.Equal("RG", Colours(productId));
                 Assert.Equal(BaseLinkerStandIn.Product(productId)["images"].Select(u => (string)u), manager.BaseLinkerProductImages);
+
+                var tabs = BaseLinkerStandIn.Member<TabControl>(form, "tabControl");
+                tabs.SelectedTab = tabs.TabPages["tpGeneral"];
+                tabs.SelectedTab = tabs.TabPages["tpImages"];
+                Send(manager, "B");
+                Assert.Equal("RGB", Colours(productId));
+            }
+        }
+
+        [Fact]
+        public void Update_sends_the_category_changed_on_the_details_tab_and_keeps_the_images()
+        {
+            int lighting = BaseLinkerStandIn.AddCategory("Oświetlenie");
+            string productId = AddProduct("G");
+            var categories = new UcBaseLinkerCategories();
+            categories.LoadCategoriesTree();
+            using (var form = new BaseLinkerEditDetailsProductForm(ProductHelper.GetProducts(new[] { productId }.ToList()).Single()) { Categories = categories.Categories })
+            {
+                var details = BaseLinkerStandIn.Member<UcBaseLinkerProductEditDetails>(form, "ucProductDetailsTab");
+                var combo = BaseLinkerStandIn.Member<ComboBox>(details, "cbCategory");
+                var sent = details.Article;
+                combo.SelectedItem = combo.Items.Cast<Category>().Single(c => c.category_id == lighting);
+                BaseLinkerStandIn.Call(details, "btnChangeCategory_Click", null, EventArgs.Empty);
+                BaseLinkerStandIn.Call(form, "btnUpdate_Click", null, EventArgs.Empty);
+
+                var product = BaseLinkerStandIn.Product(productId);
+                Assert.Equal((lighting, "Żarówka", 23), ((int)product["category_id"], (string)product["name"], (int)product["tax_rate"]));
+                Assert.Equal("G", Colours(productId));
+                Assert.NotSame(sent, details.Article);
             }
         }
 

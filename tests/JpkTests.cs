@@ -35,8 +35,8 @@ namespace DalraRo.Tests
                 INSERT INTO magazyn (nr_magazynu, nazwa, filia_id) VALUES (1, 'Główny', 1), (2, 'Drugi', 1);
                 INSERT INTO kontrahent (kontr_id, skrot, nazwa, nip) VALUES (1, 'ACME', 'ACME Sp. z o.o.', '5260250274');
                 INSERT INTO artykul (art_id, nazwa, prefiks, indeks, prefiks_indeks) VALUES (1, 'Filtr oleju', 'FO', '100', 'FO100');
-                INSERT INTO dokument_sp (doksp_id, numer, rodzaj, status, data_wystawienia, kontr_id, nr_waluty) VALUES
-                    (1, 'FV/1', 'F', 'W', '2026-11-30 18:00', 1, 1), (2, 'FV/2', 'F', 'W', '2026-11-05', 1, 2), (3, 'FV/3', 'F', 'W', '2026-10-31', 1, 1);
+                INSERT INTO dokument_sp (doksp_id, numer, rodzaj, status, data_wystawienia, kontr_id, nr_waluty, kurs) VALUES
+                    (1, 'FV/1', 'F', 'W', '2026-11-30 18:00', 1, 1, NULL), (2, 'FV/2', 'F', 'W', '2026-11-05', 1, 2, 4.30), (3, 'FV/3', 'F', 'W', '2026-10-31', 1, 1, NULL);
                 INSERT INTO dokument_mag (dokmag_id, numer, kontr_id, rodzaj, status, data_wystawienia, nr_magazynu) VALUES
                     (1, 'WZ/1', 1, 'W', 'Z', '2026-11-05', 1), (2, 'WZ/2', 1, 'W', 'Z', '2026-11-05', 2), (3, 'WZ/3', 1, 'W', 'S', '2026-11-06', 1);
                 INSERT INTO pozycja (poz_id, dokmag_id, doksp_id, art_id, ilosc, cena, stawka_vat) VALUES
@@ -90,7 +90,7 @@ namespace DalraRo.Tests
         }
 
         [Fact]
-        public void Jpk_v7m_holds_the_sales_of_the_month()
+        public void Jpk_v7m_holds_the_sales_of_the_month_in_pln()
         {
             var xml = Export("ExportJpkV7M", new ExportJpkV7MgQuery { Year = 2026, Month = 11 });
 
@@ -101,7 +101,9 @@ namespace DalraRo.Tests
             Assert.DoesNotContain("FV/3", xml);
             Assert.Contains("<K_19>51.00</K_19>", xml);
             Assert.Contains("<K_20>11.73</K_20>", xml);
-            Assert.Contains("<PodatekNalezny>16.03</PodatekNalezny>", xml);
+            Assert.Contains("<K_19>43.00</K_19>", xml);
+            Assert.Contains("<K_20>9.89</K_20>", xml);
+            Assert.Contains("<PodatekNalezny>23.62</PodatekNalezny>", xml);
         }
 
         [Fact]

@@ -249,7 +249,8 @@ namespace BaseLinkerApi
 
         /// <summary>The product, or its variant when variantId is not 0.</summary>
         private static JObject Target(JObject product, int variantId)
-            => variantId == 0 ? product : (JObject)product["variants"].First(v => (int)v["variant_id"] == variantId);
+            => variantId == 0 ? product : (JObject)product["variants"].FirstOrDefault(v => (int)v["variant_id"] == variantId)
+                ?? throw new ApiException("ERROR_VARIANT_ID", "Invalid variant_id");
 
         private JObject Product(JObject p)
             => _products.TryGetValue(Id(p, "product_id"), out JObject product) ? product : throw new ApiException("ERROR_PRODUCT_ID", "Invalid product_id");

@@ -30,7 +30,7 @@ namespace SelroTro.Zwrotnica
             string nip = Firma("Nip"), nazwa = Firma("Nazwa");
             var adres = new TAdresPolski1 { Ulica = Firma("Ulica"), NrDomu = Firma("NrDomu"), Miejscowosc = Firma("Miejscowosc"), KodPocztowy = Firma("KodPocztowy") };
             var pozycje = PozycjeFaktur(query.DateFrom, query.DateTo, query.CurrencyId);
-            var faktury = pozycje.GroupBy(p => p.DokumentId).Select(FakturaVat).ToArray();
+            var faktury = pozycje.GroupBy(p => p.DokumentId).Select(f => FakturaVat(f)).ToArray();
             var wiersze = pozycje.Select(p => new JPKFakturaWiersz
             {
                 P_2B = p.Numer, P_7 = p.Nazwa, P_8A = p.Jm, P_8B = p.Ilosc, P_8BSpecified = true,
@@ -106,11 +106,11 @@ namespace SelroTro.Zwrotnica
             });
         }
 
-        /// <summary>JPK_V7M with the sales register (issued invoices) of the month.</summary>
+        /// <summary>JPK_V7M with the sales register (issued invoices) of the month, in PLN at each invoice's rate.</summary>
         public byte[] Export(ExportJpkV7MgQuery query, IMapper mapper)
         {
             var od = new DateTime(query.Year, query.Month, 1);
-            var faktury = PozycjeFaktur(od, od.AddMonths(1).AddDays(-1), null).GroupBy(p => p.DokumentId).Select(FakturaVat).ToList();
+            var faktury = PozycjeFaktur(od, od.AddMonths(1).AddDays(-1), null).GroupBy(p => p.DokumentId).Select(f => FakturaVat(f, f.First().Kurs)).ToList();
             var wiersze = mapper.Map<SprzedazWiersz[]>(faktury);
             for (var i = 0; i < wiersze.Length; i++)
                 wiersze[i].LpSprzedazy = i + 1;
@@ -151,7 +151,7 @@ namespace SelroTro.Zwrotnica
                 return polaczenie.Query<PozycjaFaktury>(
                     @"SELECT d.doksp_id DokumentId, d.numer Numer, d.data_wystawienia DataWystawienia,
                         k.nip KontrahentNip, coalesce(k.nazwa, k.skrot) KontrahentNazwa, k.adres KontrahentAdres,
-                        a.nazwa Nazwa, a.jm Jm, p.ilosc Ilosc, p.cena Cena, round(p.ilosc * p.cena, 2) Wartosc, p.stawka_vat StawkaVat
+                        a.nazwa Nazwa, a.jm Jm, p.ilosc Ilosc, p.cena Cena, round(p.ilosc * p.cena, 2) Wartosc, p.stawka_vat StawkaVat, coalesce(d.kurs, 1) Kurs
                     FROM dokument_sp d JOIN kontrahent k ON k.kontr_id = d.kontr_id
                         JOIN pozycja p ON p.doksp_id = d.doksp_id JOIN artykul a ON a.art_id = p.art_id
                     WHERE d.rodzaj = 'F' AND d.status = 'W' AND (:nrWaluty IS NULL OR d.nr_waluty = :nrWaluty)
@@ -161,9 +161,10 @@ namespace SelroTro.Zwrotnica
             }
         }
 
-        private static JpkFakturaVat FakturaVat(IGrouping<int, PozycjaFaktury> pozycje)
+        /// <summary>The invoice's amounts by rate; a rate other than 1 converts them into PLN.</summary>
+        private static JpkFakturaVat FakturaVat(IGrouping<int, PozycjaFaktury> pozycje, decimal kurs = 1)
         {
-            decimal Netto(string stawka) => pozycje.Where(p => p.StawkaVat == stawka).Sum(p => p.Wartosc);
+            decimal Netto(string stawka) => Math.Round(pozycje.Where(p => p.StawkaVat == stawka).Sum(p => p.Wartosc) * kurs, 2, MidpointRounding.AwayFromZero);
             decimal Vat(string stawka) => Math.Round(Netto(stawka) * int.Parse(stawka) / 100, 2, MidpointRounding.AwayFromZero);
             var faktura = pozycje.First();
 
@@ -173,7 +174,7 @@ namespace SelroTro.Zwrotnica
                 KontrahentNip = faktura.KontrahentNip, KontrahentNazwa = faktura.KontrahentNazwa, KontrahentAdres = faktura.KontrahentAdres,
                 Netto23 = Netto("23"), Vat23 = Vat("23"), Netto8 = Netto("8"), Vat8 = Vat("8"), Netto5 = Netto("5"), Vat5 = Vat("5"),
                 Netto0 = Netto("0"), NettoZw = Netto("zw"),
-                Brutto = pozycje.Sum(p => p.Wartosc) + Vat("23") + Vat("8") + Vat("5")
+                Brutto = Math.Round(pozycje.Sum(p => p.Wartosc) * kurs, 2, MidpointRounding.AwayFromZero) + Vat("23") + Vat("8") + Vat("5")
             };
         }
 
@@ -200,6 +201,7 @@ namespace SelroTro.Zwrotnica
             public decimal Cena { get; set; }
             public decimal Wartosc { get; set; }
             public string StawkaVat { get; set; }
+            public decimal Kurs { get; set; }
         }
     }
 }

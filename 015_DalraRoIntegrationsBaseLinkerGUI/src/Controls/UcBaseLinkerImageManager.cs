@@ -293,7 +293,7 @@ namespace DalraRo.Integrations.BaseLinker.GUI.Controls
             {
                 // Only a URL at position 0 refreshes the main image. Any other kind of string
                 // leaves the current picture in place.
-                if (ImageHelpers.GetImageStringType(_baseLinkerProductImages[0]) == ImageStringType.Url)
+                if (ImageHelpers.GetImageStringType(_baseLinkerProductImages[0]) is ImageStringType.Url or ImageStringType.BaseLinkerUrl)
                 {
 
                     MainImageInfo = new PictureGalleryImageInformation();

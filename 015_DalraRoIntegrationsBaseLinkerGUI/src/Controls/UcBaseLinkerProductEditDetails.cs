@@ -164,7 +164,7 @@ namespace DalraRo.Integrations.BaseLinker.GUI.Controls
                 
                 // For other image string types, the picture box and MainImageInfo keep whatever
                 // they held before.
-                if (type == ImageStringType.Url || type == ImageStringType.LocalFile)
+                if (type == ImageStringType.Url || type == ImageStringType.BaseLinkerUrl || type == ImageStringType.LocalFile)
                 {
                     MainImageInfo.OriginalPath = _article.Images[0];
                     MainImageInfo.TempPath = Helpers.ImageHelpers.UrlToTempImageFile(_article.Images[0], "", "Origin");

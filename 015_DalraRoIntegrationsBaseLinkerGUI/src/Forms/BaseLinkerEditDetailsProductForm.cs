@@ -1,12 +1,16 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
+using DalraRo.Integrations.BaseLinker.Cmd;
 using DalraRo.Integrations.BaseLinker.Entities;
+using DalraRo.Integrations.BaseLinker.Entities.Response;
 using DalraRo.Integrations.BaseLinker.Events;
 using DalraRo.Integrations.BaseLinker.GUI.Controls;
 using DalraRo.Integrations.BaseLinker.GUI.Enum;
 using DalraRo.Integrations.BaseLinker.Helpers;
 using DalraRo.Integrations.BaseLinker.Interface;
+using DalraRo.Integrations.BaseLinker.Parameters.Products;
+using Newtonsoft.Json;
 
 namespace DalraRo.Integrations.BaseLinker.GUI.Forms
 {
@@ -146,9 +150,9 @@ namespace DalraRo.Integrations.BaseLinker.GUI.Forms
                         break;
                     case GUI.Enum.ViewMode.EditProduct:
                         // Images and product are passed again on every tab switch, so the image
-                        // tab always shows the current product from the details tab.
-                        ucImageManagerTab.BaseLinkerProductImages = ucProductDetailsTab.Article.Images;
-                        ucImageManagerTab.SetProduct(ucProductDetailsTab.Article);
+                        // tab always shows the current product, with the images sent last.
+                        ucImageManagerTab.BaseLinkerProductImages = _product.Images;
+                        ucImageManagerTab.SetProduct(_product);
                         ucImageManagerTab.RefreshMainImage();
                         break;
                 }
@@ -229,6 +233,24 @@ namespace DalraRo.Integrations.BaseLinker.GUI.Forms
                 //this buton do not have anny usage for edit Article View mode
                 return;
             }
+
+            // The product as the details tab holds it; its images are left as they are on BaseLinker.
+            IProduct article = ucProductDetailsTab.Article;
+            var response = new ProductsCmd().AddProduct(new AddProductParams(article.Id, null)
+            {
+                EAN = article.EAN, SKU = article.SKU, Name = article.Name, Quantity = article.Quantity,
+                PriceBrutto = article.PriceBrutto, PriceWholesaleNetto = article.PriceWholesaleNetto, TaxRate = article.TaxRate, Weight = article.Weight,
+                Description = article.Description, DescriptionExtra1 = article.DescriptionExtra1, DescriptionExtra2 = article.DescriptionExtra2,
+                DescriptionExtra3 = article.DescriptionExtra3, DescriptionExtra4 = article.DescriptionExtra4,
+                ManufacturerName = article.ManufacturerName, CategoryId = article.CategoryId, Features = article.Features
+            });
+
+            if (JsonConvert.DeserializeObject<AddProductResponse>(response.Content)?.Status != Status.SUCCESS)
+            {
+                MessageBox.Show(ResponseHelper.HandleErrorResponse(response), Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            RefreshProduct();
         }
 
 
