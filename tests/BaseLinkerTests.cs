@@ -54,7 +54,7 @@ namespace DalraRo.Tests
                 INSERT INTO artykul (art_id, nazwa, prefiks, indeks, prefiks_indeks, producent, opis, waga, nr_stawki_vat, nr_motonet,
                     podstawowa_cena_zbytu, nr_waluty_zbytu, cena_bazowa, nr_waluty_bazowej, nr_grupy_rabatowej, narzut_cena_bazowa) VALUES
                     (1, 'Filtr oleju', 'FIL', '0001', 'FIL0001', 'Filtron', 'Filtr oleju silnikowego', 0.3, 1, 'FIL0001', 100, 1, 60, 1, 10, 'N'),
-                    (2, 'Świeca zapłonowa', 'BOS', '0002', 'BOS0002', 'Bosch', 'Świeca', 0.05, 2, 'BOS0002', 20, 2, 12, 2, 10, 'N'),
+                    (2, 'Świeca zapłonowa', 'BOS', '0002', 'BOS0002', 'Bosch', 'Świeca', 0.05, 2, 'BOS0002', 20, 2, 12, 1, 10, 'N'),
                     (3, 'Klocki hamulcowe', 'FIL', '0003', 'FIL0003', 'Filtron', 'Klocki', 1.2, 1, 'FIL0003', 150, 1, 90, 1, 10, 'N');
                 INSERT INTO artykul_kodkreskowy VALUES (1, '5900000000011', 'EAN');
                 INSERT INTO artykul_baselinker (art_id) VALUES (1), (2), (3);");
@@ -77,15 +77,18 @@ namespace DalraRo.Tests
         public static void Call(object owner, string method, params object[] args)
             => owner.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, args);
 
-        /// <summary>Answers Yes to every message box shown while the action runs.</summary>
-        public static void AnsweringYes(Action action)
+        /// <summary>Answers Yes to every message box shown while the action runs, and gives their texts to shown.</summary>
+        public static void AnsweringYes(Action action, List<string> shown = null)
         {
             using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
             {
                 timer.Tick += (s, e) =>
                 {
                     foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                    {
+                        shown?.Add(Member<string>(box, "msgbox_text"));
                         box.DialogResult = DialogResult.Yes;
+                    }
                 };
                 timer.Start();
                 action();
@@ -154,6 +157,33 @@ namespace DalraRo.Tests
         }
 
         [Fact]
+        public void Window_without_a_contractor_reports_the_failed_sending()
+        {
+            Config.ContractorId = -1;
+            typeof(BaseLinkerForm).GetField("_contractor", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
+            using (var form = new BaseLinkerForm(null))
+            {
+                form.Show();
+                BaseLinkerStandIn.AddCategory("Zapłon");
+                form.Refresh(true);
+                var articles = BaseLinkerStandIn.Member<ContainerListView>(form, "clvArticlesAvaiableForBaseLinker");
+                var tree = (TreeView)BaseLinkerStandIn.Member<UcBaseLinkerCategories>(form, "blCategories").Controls[0];
+                tree.SelectedNode = tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "Zapłon");
+                articles.Items[0].Selected = true;
+                BaseLinkerStandIn.Call(form, "clvArticlesAvaiableForBaseLinker_PopItemContextMenu", articles, new ContainerListViewEventArgs(MouseButtons.Right));
+                var shown = new List<string>();
+                BaseLinkerStandIn.AnsweringYes(() =>
+                {
+                    BaseLinkerStandIn.Member<ToolStripMenuItem>(form, "AddArticleToolStripMenuItem").PerformClick();
+                    BaseLinkerStandIn.WaitFor(() => form.Enabled);
+                }, shown);
+
+                Assert.Contains(shown, text => text.Contains("Exception:"));
+                Assert.Equal(3, articles.Items.Count);
+            }
+        }
+
+        [Fact]
         public void Window_deletes_the_chosen_product_and_clears_its_link()
         {
             new CategoriesCmd().GetStorageList();
@@ -165,6 +195,18 @@ namespace DalraRo.Tests
             {
                 form.Show();
                 var products = BaseLinkerStandIn.Member<ContainerListView>(form, "clvBaseLinkerProducts");
+                products.Items[0].Selected = true;
+                BaseLinkerStandIn.Call(form, "clvBaseLinkerProducts_PopItemContextMenu", products, new ContainerListViewEventArgs(MouseButtons.Right));
+
+                // With the service down the reply is empty: the error is reported and the link stays
+                Config.BaseUrl = $"http://127.0.0.1:{Loopback.FreePort()}/";
+                var shown = new List<string>();
+                BaseLinkerStandIn.AnsweringYes(() => BaseLinkerStandIn.Member<ToolStripMenuItem>(form, "DeleteProductToolStripMenuItem").PerformClick(), shown);
+                Assert.Contains(shown, text => text.Contains("Exception:"));
+                Assert.Equal(added.product_id.ToString(), Db.Scalar<string>("SELECT product_id FROM artykul_baselinker WHERE art_id = 3"));
+
+                Config.BaseUrl = BaseLinkerStandIn.Server.Address;
+                form.Refresh(true);
                 products.Items[0].Selected = true;
                 BaseLinkerStandIn.Call(form, "clvBaseLinkerProducts_PopItemContextMenu", products, new ContainerListViewEventArgs(MouseButtons.Right));
                 BaseLinkerStandIn.AnsweringYes(() => BaseLinkerStandIn.Member<ToolStripMenuItem>(form, "DeleteProductToolStripMenuItem").PerformClick());
@@ -196,7 +238,6 @@ namespace DalraRo.Tests
         public void No_settings_file_gives_the_error_reply_and_writes_the_default_file()
         {
             File.Delete(ConfigLoader.ConfigFilePath);
-            Config.Loaded = false;
             ConfigLoader.Config_FromJson();
 
             var reply = (ResponseError)new CategoriesCmd().GetStorageList().Content;

@@ -74,6 +74,12 @@ namespace DalraRo.Tests
             var sorted = new OrganizerForthcomingDeliveriesPolicy(new Clock(Wednesday)).Sort(scheduler);
 
             Assert.Equal(new[] { "B", "C", "A" }, sorted.Select(d => d.Name));
+
+            // Sunday 12:00: the new week's Monday delivery at 08:00 comes first
+            var sunday = new DeliveryScheduler();
+            sunday.Add(new Delivery(1, "A", "T1", DeliveryDayEnum.Monday, new TimeSpan(8, 0, 0), 1));
+            sunday.Add(new Delivery(2, "B", "T1", DeliveryDayEnum.Tuesday, new TimeSpan(8, 0, 0), 1));
+            Assert.Equal(new[] { "A", "B" }, new OrganizerForthcomingDeliveriesPolicy(new Clock(Wednesday.AddDays(4))).Sort(sunday).Select(d => d.Name));
         }
 
         [Fact]
@@ -84,7 +90,7 @@ namespace DalraRo.Tests
                     (10, 'WZ/1', 1, 'W', 'Z', '2026-12-10 09:00'),
                     (11, 'WZ/2', 1, 'W', 'Z', '2026-12-11 23:10'),
                     (12, 'WZ/3', 1, 'W', 'S', '2026-12-11 10:00'),
-                    (13, 'WZ/4', 1, 'W', 'Z', '2026-12-12 08:00');
+                    (13, 'WZ/4', 1, 'W', 'Z', '2026-12-12 00:00');
                 INSERT INTO dokument_mag_dostawy VALUES (10, 1, 1), (11, 1, 2), (12, 1, 1), (13, 1, 1);
                 INSERT INTO pozycja VALUES (1, 10, 1), (2, 11, 2), (3, 12, NULL), (4, 13, NULL);");
 

@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.IO;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using AutoMapper;
@@ -45,11 +46,12 @@ namespace DalraRo.Tests
                     ('FmJpkExportConfig.OutputPath', :folder);", new { folder = Folder });
         }
 
-        /// <summary>Runs one of the form's export workers on the query and gives the file it wrote.</summary>
+        /// <summary>Runs one of the form's export workers on the query, into the folder the Generate button takes, and gives the file it wrote.</summary>
         private static string Export(string worker, object query)
         {
             using (var form = new FmJpkExport(null))
             {
+                typeof(FmJpkExport).GetField("_outputPath", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, Folder);
                 var e = new DoWorkEventArgs(query);
                 typeof(FmJpkExport).GetMethod(worker, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, e });
                 return File.ReadAllText((string)e.Result);
@@ -78,9 +80,9 @@ namespace DalraRo.Tests
         [Fact]
         public void Jpk_mag_holds_the_issues_of_the_warehouse()
         {
-            var xml = Export("ExportJpkMag", new ExportJpkMagQuery { DateFrom = new DateTime(2026, 11, 1), DateTo = new DateTime(2026, 11, 30), DepotId = 1 });
+            var xml = Export("ExportJpkMag", new ExportJpkMagQuery { DateFrom = new DateTime(2026, 11, 2), DateTo = new DateTime(2026, 11, 30), DepotId = 1 });
 
-            Assert.True(File.Exists(Path.Combine(Folder, "1_2026-11-01-2026-11-30_JPK_MAG.xml")));
+            Assert.True(File.Exists(Path.Combine(Folder, "1_2026-11-02-2026-11-30_JPK_MAG.xml")));
             Assert.Contains("<Magazyn>Główny</Magazyn>", xml);
             Assert.Contains("<NumerWZ>WZ/1</NumerWZ>", xml);
             Assert.Contains("<KodTowaruWZ>FO100</KodTowaruWZ>", xml);
@@ -124,6 +126,35 @@ namespace DalraRo.Tests
             }
 
             Assert.Equal("Ustaw ścieżkę pliku wynikowego w konfiguracji.", shown);
+        }
+
+        [Fact]
+        public void Generate_keeps_the_parameters_disabled_until_the_export_ends()
+        {
+            string shown = null;
+            var show = FmModulBazowy.Teksty.Pokaz;
+            FmModulBazowy.Teksty.Pokaz = (text, caption, buttons, icon) => { shown = text; return DialogResult.OK; };
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            try
+            {
+                using (var form = new FmJpkExport(null))
+                {
+                    var button = (Button)typeof(FmJpkExport).GetField("generateJpkButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                    typeof(FmJpkExport).GetMethod("generateJpkButton_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+                    typeof(FmJpkExport).GetMethod("flowLayoutPanel1_Paint", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, null });
+
+                    Assert.False(button.Enabled);
+                    BaseLinkerStandIn.WaitFor(() => shown != null);
+                    Assert.True(button.Enabled);
+                }
+            }
+            finally
+            {
+                FmModulBazowy.Teksty.Pokaz = show;
+            }
+
+            var month = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1);
+            Assert.True(File.Exists(Path.Combine(Folder, $"PLN_{month.AddMonths(-1):yyyy-MM-dd}-{month.AddDays(-1):yyyy-MM-dd}_JPK_FA.xml")), shown);
         }
 
         [Fact]

@@ -44,12 +44,14 @@ namespace DalraRo.Tests
         }
 
         [Fact]
-        public void Synchronization_updates_known_rows_adds_new_ones_and_ignores_unknown_articles()
+        public void Synchronization_updates_known_rows_adds_new_ones_ignores_unknown_articles_and_reports_failed_accounts()
         {
-            Db.Execute("INSERT INTO dostawca_online VALUES (1, 'F1', 'M1', :dead, :live, 'T'), (1, 'F2', 'M2', :live, :dead, 'T')",
+            Db.Execute("INSERT INTO dostawca_online VALUES (1, 'F1', 'M1', :dead, :live, 'T'), (1, 'F2', 'M2', :live, :dead, 'T'), (1, 'F3', 'M3', :dead, :dead, 'T')",
                 new { dead = _dead, live = _live });
 
-            new ArticlesService().SynchronizeArticlesBetweenMotoProfilAndProfiBiznes();
+            var error = Assert.Throws<Exception>(() => new ArticlesService().SynchronizeArticlesBetweenMotoProfilAndProfiBiznes());
+
+            Assert.Contains("GetMotoProfilArticles", error.Message);
 
             Assert.Equal("1 5 6 7 2, 2 1 0 3 1", Db.Scalar<string>(@"SELECT string_agg(concat_ws(' ', art_id, stan_magazyn_chorzow, stan_magazyn_warszawa,
                 stan_magazyn_swiebodzin, minimalna_ilosc_zamowienia), ', ' ORDER BY art_id) FROM artykul_selrotro"));

@@ -21,6 +21,7 @@ namespace DalraRo.Jpk.Export
     {
         private FmJpkExportConfig _config;
         private Queue<string> _errors;
+        private string _outputPath;
 
         private IContainer components;
         private GroupBox groupBox1;
@@ -151,6 +152,7 @@ namespace DalraRo.Jpk.Export
                 Teksty.Blad(Resources.Message_Error_OutputPathMissing);
                 return;
             }
+            _outputPath = outputPathTextBox.Text;
 
             // SelectedItem is a CLWaluta because currenciesBindingSource holds the CLWaluta array
             // from LoadCurrencies.
@@ -211,14 +213,14 @@ namespace DalraRo.Jpk.Export
         {
             var query = (ExportJpkFaQuery)e.Argument;
             var jpkAsByteArray = JpkFaExport(query);
-            e.Result = SerializeJpk(jpkAsByteArray, $"{query.CurrencySymbol}_{dateFromDateTimePicker.Value:yyyy-MM-dd}-{dateToDateTimePicker.Value:yyyy-MM-dd}_JPK_FA.xml");
+            e.Result = SerializeJpk(jpkAsByteArray, $"{query.CurrencySymbol}_{query.DateFrom:yyyy-MM-dd}-{query.DateTo:yyyy-MM-dd}_JPK_FA.xml");
         }
 
         private void ExportJpkMag(object o, DoWorkEventArgs e)
         {
             var query = (ExportJpkMagQuery)e.Argument;
             var jpkAsByteArray = JpkMagExport(query);
-            e.Result = SerializeJpk(jpkAsByteArray, $"{query.DepotId}_{dateFromDateTimePicker.Value:yyyy-MM-dd}-{dateToDateTimePicker.Value:yyyy-MM-dd}_JPK_MAG.xml");
+            e.Result = SerializeJpk(jpkAsByteArray, $"{query.DepotId}_{query.DateFrom:yyyy-MM-dd}-{query.DateTo:yyyy-MM-dd}_JPK_MAG.xml");
         }
 
         private void ExportJpkV7M(object o, DoWorkEventArgs e)
@@ -232,10 +234,10 @@ namespace DalraRo.Jpk.Export
         {
             try
             {
-                // Runs on the worker thread and reads outputPathTextBox.Text there. Path.Combine
-                // with a rooted fileName would ignore the folder, but the three callers always
-                // pass a plain name.
-                var outputPath = Path.Combine(outputPathTextBox.Text, fileName);
+                // Runs on the worker thread, so it takes the folder read when the export started.
+                // Path.Combine with a rooted fileName would ignore the folder, but the three
+                // callers always pass a plain name.
+                var outputPath = Path.Combine(_outputPath, fileName);
                 File.WriteAllBytes(outputPath, jpk);
                 return outputPath;
             }
@@ -342,8 +344,8 @@ namespace DalraRo.Jpk.Export
 
         private void ShowErrorDialog(Exception e)
         {
-            var fmError = new FmError(e, this);
-            fmError.ShowDialog();
+            using (var fmError = new FmError(e, this))
+                fmError.ShowDialog();
         }
 
         /// <summary>
@@ -432,11 +434,12 @@ namespace DalraRo.Jpk.Export
         }
 
         /// <summary>
-        /// Raised on every repaint of the type panel and re-enables the parameters each time.
+        /// Raised on every repaint of the type panel; the parameters stay disabled while an export
+        /// runs.
         /// </summary>
         private void flowLayoutPanel1_Paint(object sender, PaintEventArgs e)
         {
-            ToggleButtonAndProgressBar(false);
+            ToggleButtonAndProgressBar(jpkFaExportBackgroundWorker.IsBusy || jpkMagExportBackgroundWorker.IsBusy || jpkV7MExportBackgroundWorker.IsBusy);
         }
 
         private void jpkV7MRadioButton_CheckedChanged(object sender, EventArgs e)

@@ -101,7 +101,7 @@ namespace DalraRo.NadawanieLokalizacji
 
             // Accept is disabled when the box already holds the accepted code, so pressing it
             // again would not trigger a pointless recheck.
-            bAcceptLocationBarCode.Enabled = StoragesAvailable && !String.IsNullOrEmpty(_locationCode) && !tbLocationBarCode.Text.Equals(_locationCode);
+            bAcceptLocationBarCode.Enabled = StoragesAvailable && !tbLocationBarCode.Text.Equals(_locationCode);
             bClearLocationBarCode.Enabled = StoragesAvailable && !String.IsNullOrEmpty(tbLocationBarCode.Text);
         }
 
@@ -201,7 +201,7 @@ namespace DalraRo.NadawanieLokalizacji
         
         private void tbLocationBarCode_TextChanged(object sender, EventArgs e)
         {
-            // Unlike ToggleFieldsAndButtons, this does not require an accepted code yet, so the
+            // Like ToggleFieldsAndButtons, this does not require an accepted code yet, so the
             // first location can be accepted before any code is stored.
             bAcceptLocationBarCode.Enabled = StoragesAvailable && !tbLocationBarCode.Text.Equals(_locationCode);
         }

@@ -142,8 +142,8 @@ namespace DalraRo.Integrations.BaseLinker
         /// </summary>
         public static void Config_FromJson()
         {
-            // Every field is reset first, so a missing file leaves Config empty and Loaded
-            // unchanged rather than keeping earlier values.
+            // Every field is reset first, so a missing file leaves Config empty and not loaded
+            // rather than keeping earlier values.
             CleanConfig();
 
             if (!File.Exists(_path))
@@ -211,6 +211,7 @@ namespace DalraRo.Integrations.BaseLinker
             Config.DefaultStorageId = string.Empty;
             Config.ContractorId = -1;
             Config.NormalizeImagesBeforeUpload = false;
+            Config.Loaded = false;
         }
     }
 

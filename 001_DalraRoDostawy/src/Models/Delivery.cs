@@ -36,12 +36,15 @@ namespace DalraRo.Dostawy.Models
         /// <summary>
         /// Same weekday: outdated once the current minute reaches Time, so a 10:00 delivery is
         /// outdated from 10:00:00. Other weekdays compare by enum value, which rises from Monday to
-        /// Saturday.
+        /// Saturday. On Sunday the new week has not started yet, so nothing is outdated.
         /// </summary>
         public Boolean IsOutdated(ITimeProvider timeProvider)
         {
             var now = timeProvider.Now();
             var deliveryDayMapper = new DeliveryDayMapper();
+
+            if (now.DayOfWeek == DayOfWeek.Sunday)
+                return false;
 
             var dayNow = deliveryDayMapper.GetDay(now);
 

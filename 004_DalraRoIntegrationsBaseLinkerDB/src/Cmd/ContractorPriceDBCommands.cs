@@ -16,9 +16,9 @@ namespace DalraRo.Integrations.BaseLinker.DB.Cmd
         public ArticlePriceDetails GetPriceDetails(string nrMoToNet)
         {
 
-            // BaseSalesCurrencyId is mapped twice; Dapper maps by column name, so which column
-            // ends up in the property depends on how it handles the duplicate. The negative
-            // discount flag arrives as text and goes through the "T"/"N" setter.
+            // BaseSalesCurrencyId is the currency of the sales price; the base price's currency
+            // has no property and is not mapped. The negative discount flag arrives as text and
+            // goes through the "T"/"N" setter.
             string sql = @"SELECT 
                                 art_id AS ArticleId,
                                 prefiks AS Prefix,
@@ -26,7 +26,7 @@ namespace DalraRo.Integrations.BaseLinker.DB.Cmd
                                 nr_waluty_zbytu AS BaseSalesCurrencyId,
                                 nr_grupy_rabatowej AS DiscountGroupId,
                                 cena_bazowa AS BasePrice,
-                                nr_waluty_bazowej AS BaseSalesCurrencyId,
+                                nr_waluty_bazowej AS BaseCurrencyId,
                                 --ilosc_sprzedazna ,
                                 narzut_cena_bazowa AS BasePriceNegativeDiscountString 
                             FROM artykul where nr_motonet = :motonetNumber";

@@ -173,13 +173,14 @@ namespace DalraRo.Integrations.BaseLinker.Helpers
                 {
                     return null;
                 }
-                // Save with no format given writes PNG whatever the extension is. This path is not
-                // added to the list of temp files.
+                // Save with no format given writes PNG whatever the extension is. The path is
+                // recorded for DeleteTempFiles.
                 img.Save(tempPath);
                 if (!File.Exists(tempPath))
                 {
                     return null;
                 }
+                _tempFiles.Add(tempPath);
                 return tempPath;
             }
         }

@@ -73,8 +73,8 @@ namespace DalraRo.Integrations.SelroTro.Infrastructure.Coordinators
         }
 
         /// <summary>
-        /// Throws KeyNotFoundException for an unknown guid. The transaction stays in the dictionary
-        /// and the connection stays open.
+        /// Throws KeyNotFoundException for an unknown guid. The transaction is removed from the
+        /// dictionary and the connection is closed.
         /// </summary>
         public void CommitTransaction(Guid guid)
         {
@@ -82,7 +82,9 @@ namespace DalraRo.Integrations.SelroTro.Infrastructure.Coordinators
             if (_connection.State == ConnectionState.Open)
             {
                 trans.Commit();
+                _connection.Close();
             }
+            _transactions.Remove(guid);
         }
 
         public void RollbackTransaction(Guid guid)
@@ -95,14 +97,16 @@ namespace DalraRo.Integrations.SelroTro.Infrastructure.Coordinators
                 trans.Rollback();
                 _connection.Close();
             }
+            _transactions.Remove(guid);
         }
 
         /// <summary>
-        /// Replaces _connection without closing the previous one. Adding the same guid twice throws
+        /// Closes the previous connection and replaces it. Adding the same guid twice throws
         /// ArgumentException.
         /// </summary>
         public void BeginTransaction(Guid guid)
         {
+            _connection?.Close();
             this._connection = new SVDBManager().GetConnectionPostG();
             PgSqlTransaction trans = _connection.BeginTransaction();
 
@@ -111,6 +115,7 @@ namespace DalraRo.Integrations.SelroTro.Infrastructure.Coordinators
 
         public void StartConnection()
         {
+            _connection?.Close();
             this._connection = new SVDBManager().GetConnectionPostG();
         }
     }

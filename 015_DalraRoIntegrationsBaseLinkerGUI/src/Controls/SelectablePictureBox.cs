@@ -73,6 +73,7 @@ namespace DalraRo.Integrations.BaseLinker.GUI.Controls
                 var preview = new PicturePreviewForm(bdobj.OriginalPath);
                 // Blocks until the preview closes, which a click on the picture does.
                 preview.ShowDialog();
+                preview.Dispose();
             }
             base.OnDoubleClick(e);
         }
@@ -130,6 +131,7 @@ namespace DalraRo.Integrations.BaseLinker.GUI.Controls
                 // beneath it.
                 var selBrush = new SolidBrush(Color.FromArgb(128, 137, 196, 244));
                 pe.Graphics.FillRectangle(selBrush, center);
+                selBrush.Dispose();
                 ControlPaint.DrawSelectionFrame(pe.Graphics, true, border, center, SystemColors.ActiveBorder);
             }
         }

@@ -244,7 +244,8 @@ namespace DalraRo.Integrations.BaseLinker.GUI.Controls
             DirectoryInfo diPath = new DirectoryInfo(directoryPath);
 
             // Spaces are removed and the filter is split on commas, so each pattern such as
-            // "*.png" is searched separately. Results are concatenated in pattern order.
+            // "*.png" is searched separately. Results are concatenated in pattern order, each
+            // file once, since "*.jpe" also matches ".jpeg" files on Windows.
             var fileFilters = this.ImageFileFilter.Replace(" ", string.Empty).Split(',').ToList();
             var supportedFilesList = new List<FileInfo>();
 
@@ -252,7 +253,7 @@ namespace DalraRo.Integrations.BaseLinker.GUI.Controls
                 (
                     fileType =>
                     {
-                        supportedFilesList.AddRange(diPath.GetFiles(fileType));
+                        supportedFilesList.AddRange(diPath.GetFiles(fileType).Where(f => !supportedFilesList.Any(s => s.FullName == f.FullName)));
                     }
                 );
 
@@ -280,7 +281,7 @@ namespace DalraRo.Integrations.BaseLinker.GUI.Controls
                 MainImageInfo.TempPath = MainImageInfo.OriginalPath;
             }
 
-            pbMainImage.Image = Image.FromFile(MainImageInfo.OriginalPath);
+            using (pbMainImage.Image) pbMainImage.Image = Image.FromFile(MainImageInfo.OriginalPath);
             this.Invalidate();
         }
 
@@ -310,7 +311,9 @@ namespace DalraRo.Integrations.BaseLinker.GUI.Controls
                     }
                     else
                     {
-                        pbMainImage.Image = Image.FromFile(MainImageInfo.TempPath);
+                        using (pbMainImage.Image) pbMainImage.Image = Image.FromFile(MainImageInfo.TempPath);
+                        // The setter saw the record still empty, so listeners learn of it here.
+                        ProductMainImageInfoNotifier.NotifyUpdate(this, MainImageInfo);
                     }
 
                 }
@@ -355,6 +358,7 @@ namespace DalraRo.Integrations.BaseLinker.GUI.Controls
             PicturePreviewForm pvForm = new PicturePreviewForm { PictureBox = { Image = Image.FromFile(this.MainImageInfo.TempPath) } };
             pvForm.AdjustLocation();
             pvForm.ShowDialog();
+            pvForm.Dispose();
         }
         /// <summary>
         /// Right click on baselinker gallery, shows specified context menu
@@ -420,7 +424,7 @@ namespace DalraRo.Integrations.BaseLinker.GUI.Controls
             // file.
             MainImageInfo.TempPath = MainImageInfo.OriginalPath;
 
-            pbMainImage.Image = Image.FromFile(MainImageInfo.TempPath);
+            using (pbMainImage.Image) pbMainImage.Image = Image.FromFile(MainImageInfo.TempPath);
 
             var ImageArray = PrepareSwappedImagetoSend(picGalBaseLinker.ImagesInfo.Values.ToList(), MainImageInfo, oldMainImage);
             SendImagesAndRefreshProduct(ImageArray);

@@ -177,7 +177,7 @@ namespace DalraRo.Integrations.BaseLinker.GUI.Controls
                     }
                     else
                     {
-                        pbMainImage.Image = System.Drawing.Image.FromFile(MainImageInfo.TempPath);
+                        using (pbMainImage.Image) pbMainImage.Image = System.Drawing.Image.FromFile(MainImageInfo.TempPath);
                     }
 
                 }
@@ -199,7 +199,7 @@ namespace DalraRo.Integrations.BaseLinker.GUI.Controls
             {
                 MainImageInfo.TempPath = MainImageInfo.OriginalPath;
             }
-            pbMainImage.Image = Image.FromFile(MainImageInfo.OriginalPath);
+            using (pbMainImage.Image) pbMainImage.Image = Image.FromFile(MainImageInfo.OriginalPath);
             this.Invalidate();
         }
 
@@ -290,6 +290,7 @@ namespace DalraRo.Integrations.BaseLinker.GUI.Controls
             form.PictureBox.Image = Image.FromFile(MainImageInfo.TempPath);
             form.AdjustLocation();
             form.ShowDialog();
+            form.Dispose();
         }
         #endregion
 

@@ -267,6 +267,7 @@ namespace DalraRo.Integrations.BaseLinker.GUI.Controls
 
             SelectablePictureBoxAttachEvents(spb);
 
+            spb.Image.Dispose();
             if (GenerateThumbinails)
                 spb.Image = Image.FromFile(imageInfo.ThumbinailPath);
             else
@@ -346,11 +347,12 @@ namespace DalraRo.Integrations.BaseLinker.GUI.Controls
 
                 // The filter is a comma-separated list of patterns, and its spaces are removed
                 // first. Each pattern is queried separately, so the files come out grouped by
-                // pattern in filter order.
+                // pattern in filter order, each file once, since "*.jpe" also matches ".jpeg"
+                // files on Windows.
                 var imagesFilterArray = ImageFileFilter.Replace(" ", string.Empty).Split(',').ToList();
 
                 var supportedFilesList = new List<FileInfo>();
-                imagesFilterArray.ForEach(fileType => supportedFilesList.AddRange(Dir_Info.GetFiles(fileType)));
+                imagesFilterArray.ForEach(fileType => supportedFilesList.AddRange(Dir_Info.GetFiles(fileType).Where(f => !supportedFilesList.Any(s => s.FullName == f.FullName))));
 
                 foreach (FileInfo item in supportedFilesList)
                 {
@@ -643,7 +645,9 @@ namespace DalraRo.Integrations.BaseLinker.GUI.Controls
             // The frame is painted only while dragging. The MouseUp handler invalidates after
             // clearing the flag so the frame disappears.
             if (_drawing)
-                e.Graphics.FillRegion(SolidBrushAlfaBlueColor, new Region(GetRectangle()));
+                using (var region = new Region(GetRectangle()))
+                    e.Graphics.FillRegion(SolidBrushAlfaBlueColor, region);
+            SolidBrushAlfaBlueColor.Dispose();
         }
 
         #endregion

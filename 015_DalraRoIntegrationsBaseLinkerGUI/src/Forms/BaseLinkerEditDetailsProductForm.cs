@@ -210,8 +210,8 @@ namespace DalraRo.Integrations.BaseLinker.GUI.Forms
         private void RefreshProduct()
         {
             this.SuspendLayout();
-            // First() throws when GetProducts returns no product for this id.
-            var product = ProductHelper.GetProducts(new System.Collections.Generic.List<string>() { _product.Id }).First();
+            // With no product for this id, or no reply, the product shown last stays.
+            var product = ProductHelper.GetProducts(new System.Collections.Generic.List<string>() { _product.Id })?.FirstOrDefault() ?? _product;
             _product = product;
             ucProductDetailsTab.Load(_product);
             ucProductDetailsTab.Invalidate();

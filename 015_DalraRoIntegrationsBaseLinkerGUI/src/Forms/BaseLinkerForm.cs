@@ -330,10 +330,10 @@ namespace DalraRo.Integrations.BaseLinker.GUI.Forms
                     var deleteParams = new DeleteProductParams(Config.DefaultStorageId, item.Id);
                     IRestResponse RestResponse = productsCmd.DeleteProduct(deleteParams);
 
-                    // The response body is read only through its status field. Failures are passed
-                    // on whole to the error handler.
+                    // The response body is read only through its status field. Failures, an empty
+                    // body included, are passed on whole to the error handler.
                     var resp = JsonConvert.DeserializeObject<ResponseBase>(RestResponse.Content);
-                    if (resp.Status == Status.SUCCESS)
+                    if (resp?.Status == Status.SUCCESS)
                     {
                         tmp.Add(new Article_BaseLinkerBase()
                         { 
@@ -504,7 +504,7 @@ namespace DalraRo.Integrations.BaseLinker.GUI.Forms
                 // An article counts as sent only when the response reports success and its storage
                 // matches the configured default storage. Anything else goes to the error report,
                 // and the article stays in the unsent list.
-                if (productResponse.Status == Status.SUCCESS && productResponse.StorageId == Config.DefaultStorageId)
+                if (productResponse?.Status == Status.SUCCESS && productResponse.StorageId == Config.DefaultStorageId)
                 {
                     article.ProductId = productResponse.product_id.ToString();
                     article.CategoryId = addProductParams.CategoryId.ToString();
@@ -543,9 +543,11 @@ namespace DalraRo.Integrations.BaseLinker.GUI.Forms
             _progressBar.Close();
             _progressBar.Dispose();
 
-            // Re-enables the form, shows the collected errors, and then reloads both lists from
-            // the database so that sent articles move to the products list.
+            // Re-enables the form, shows the collected errors, the worker's own failure included,
+            // and then reloads both lists from the database so that sent articles move to the
+            // products list.
             this.Enabled = true;
+            if (e.Error != null) errorMessages.Add($"{DateTime.Now} Exception:{e.Error.GetType()} , Message:{e.Error.Message}");
             ShowErrorRaport();
             Refresh(forceRefresh: true);
         }

@@ -24,7 +24,7 @@ namespace DalraRo.Integrations.SelroTro.API.Apis
                 try
                 {
                     var MPdata = GetMotoProfilArticles(accountNumber, motonetNumber, url);
-                    if (MPdata != null)
+                    if (MPdata?.Count > 0)
                     {
                         result.AddRange(MPdata);
                         return result;

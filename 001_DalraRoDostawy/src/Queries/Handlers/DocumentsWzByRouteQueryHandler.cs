@@ -44,12 +44,12 @@ namespace DalraRo.Dostawy.Queries.Handlers
 order by s_t.symbol, dok.dokmag_id";
 
 
-            // DateFrom is cut to midnight and DateTo moved to the next midnight. So DateTo
-            // 2024-03-05 23:10 still matches documents issued late that day. RouteId 0 returns
+            // DateFrom is cut to midnight and DateTo moved to the last instant before the next
+            // midnight. So DateTo 2024-03-05 08:00 still matches documents issued late that day. RouteId 0 returns
             // every route of the delivery.
             return _connection.Query<DocumentWzByRouteDb>
                 (Sql,
-                new { dost_id = query.DeliveryId, tr_id = query.RouteId, data_wystawienia_od = query.DateFrom.Date, data_wystawienia_do = query.DateTo.Date.AddDays(1) })
+                new { dost_id = query.DeliveryId, tr_id = query.RouteId, data_wystawienia_od = query.DateFrom.Date, data_wystawienia_do = query.DateTo.Date.AddDays(1).AddTicks(-1) })
                 .Select(x => new DocumentsWzByRouteQueryResultItem
                 {
                     WarehouseDocumentNumber = x.dokument_wz_numer,
