@@ -89,13 +89,6 @@ namespace DalraRo.Integrations.SelroTro.Domain.Services
                 articlesCoordinator.AddSelroTroArticles();
                 articlesCoordinator.DropSecondTempArtykulSelrotroTable();
                 articlesCoordinator.DropTempArtykulSelrotroTable();
-
-                // The articles of the suppliers that answered are stored; the failures of the
-                // others are reported afterwards.
-                if (exceptionsList.Count > 0)
-                {
-                    throw new Exception(String.Join("\n, ", exceptionsList.ToArray()));
-                }
             }
             catch (Exception ex)
             {
@@ -114,6 +107,13 @@ namespace DalraRo.Integrations.SelroTro.Domain.Services
                 }
 
                 throw ex;
+            }
+
+            // The articles of the suppliers that answered are stored; the failures of the
+            // others are reported afterwards.
+            if (exceptionsList.Count > 0)
+            {
+                throw new Exception(String.Join("\n, ", exceptionsList.ToArray()));
             }
         }
     }
