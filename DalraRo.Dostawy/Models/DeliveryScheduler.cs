@@ -33,8 +33,7 @@ namespace DalraRo.Dostawy.Models
         /// </summary>
         public void OrderBy(IOrderingDeliveryPolicy orderingPolicy)
         {
-            var deliveries = orderingPolicy.Sort(this);
-            _deliveries = deliveries;
+            _deliveries = orderingPolicy.Sort(this);
         }
 
         public void SortByDate()
