@@ -13,6 +13,6 @@ namespace DalraRo.Dostawy.Providers
 		/// and the cast does not throw.
 		/// </summary>
 		public DeliveryDayEnum GetDeliveryDay(int power)
-			=> (DeliveryDayEnum)Math.Pow((double)DeliveryDayConsts.EachDeliveryDayAsPowerOfThatValue, (double)power);
+			=> (DeliveryDayEnum)Math.Pow(DeliveryDayConsts.EachDeliveryDayAsPowerOfThatValue, power);
 	}
 }
