@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;
+using DalraRo.Dostawy.Consts;
 using DalraRo.Dostawy.Enums;
 using static SelroTro.Ogolne.CLOgolne;
 
@@ -37,7 +38,7 @@ namespace DalraRo.Dostawy.Providers
 
             // After Reverse, position i is read as day 2^i, so the first digit must be the least
             // significant one.
-            return DecimalToBase(valueOfCalendar, 2, numberOfDeliveryDays).Reverse();
+            return DecimalToBase(valueOfCalendar, DeliveryDayConsts.EachDeliveryDayAsPowerOfThatValue, numberOfDeliveryDays).Reverse();
         }
 
         /// <summary>
