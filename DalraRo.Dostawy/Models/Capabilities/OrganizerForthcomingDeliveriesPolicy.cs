@@ -21,13 +21,13 @@ namespace DalraRo.Dostawy.Models.Capabilities
             // Sorting first makes the outdated deliveries a leading run, which TakeWhile needs.
             scheduler.SortByDate();
 
-            var deliveriesPastime = scheduler.Deliveries.TakeWhile(delivery => delivery.IsOutdated(_timeProvider)).ToList();
+            var outdatedDeliveries = scheduler.Deliveries.TakeWhile(delivery => delivery.IsOutdated(_timeProvider)).ToList();
 
             // Except compares by reference. Example at Wednesday 12:00: Mon 8:00, Wed 10:00, Wed
             // 14:00, Fri 9:00 becomes Wed 14:00, Fri 9:00, Mon 8:00, Wed 10:00.
-            var forthcomingDeliveries = scheduler.Deliveries.Except(deliveriesPastime).ToList();
+            var forthcomingDeliveries = scheduler.Deliveries.Except(outdatedDeliveries).ToList();
 
-            forthcomingDeliveries.AddRange(deliveriesPastime);
+            forthcomingDeliveries.AddRange(outdatedDeliveries);
 
             return forthcomingDeliveries;
         }
