@@ -21,8 +21,7 @@ namespace DalraRo.Integrations.SelroTro.Domain.BusinessLogic
 
             foreach (var articleFromApi in articlesFromApi)
             {
-                // Both sides are cast so that PrimaryArticleDataDBO's Equals is the one called.
-                var matchingArticle = articlesFromDb.FirstOrDefault(p => ((PrimaryArticleDataDBO)p).Equals((PrimaryArticleDataDBO)articleFromApi));
+                var matchingArticle = articlesFromDb.FirstOrDefault(p => p.Equals(articleFromApi));
 
                 if (matchingArticle == null) articlesToAdd.Add(articleFromApi);
                 else
