@@ -121,9 +121,7 @@ namespace DalraRo.Sprzedaz.Models
         /// </summary>
         public void AssignCompositeComponent(int depotId, int componentArticleId, decimal componentQuantity)
         {
-            decimal ilosc = Ilosc*componentQuantity;
-
-            _zrodloSprzedazyPozycjiRepozytorium.AssignSourceOfSale(depotId, componentArticleId, PozycjaId, ilosc, ArticleId, 0, 0, 0, 0, Consts.GoodReceiptDocumentTypes.All);
+            _zrodloSprzedazyPozycjiRepozytorium.AssignSourceOfSale(depotId, componentArticleId, PozycjaId, Ilosc*componentQuantity, ArticleId, 0, 0, 0, 0, Consts.GoodReceiptDocumentTypes.All);
         }
 
         private void ReleaseLock(int regeneratedArticleEntryId, decimal regeneratedArticleEntryQuantity)
