@@ -43,7 +43,7 @@ namespace DalraRo.DepotReleases.Models
         /// <exception cref="BusinessLogicException">Zablokowane regularne wydanie</exception>
         public decimal Release(decimal quantity, int articleDepotId, int locationId)
         {
-            var rest = quantity;
+            var quantityToRelease = quantity;
 
             if
             (
@@ -69,18 +69,18 @@ namespace DalraRo.DepotReleases.Models
                     );
                 }
 
-                rest = Math.Min(this._availableQuantityToRelease, rest);
+                quantityToRelease = Math.Min(this._availableQuantityToRelease, quantityToRelease);
             }
 
             this._depotReleaseRepository.ReleaseUsingScanner
             (
                 this._entryId,
-                rest,
+                quantityToRelease,
                 articleDepotId,
                 locationId
             );
 
-            return quantity - rest;
+            return quantity - quantityToRelease;
         }
     }
 }
