@@ -118,7 +118,7 @@ namespace DalraRo.Depot.Locations
 
         private void SaveLocations(DepotLocationDto location, decimal quantity, int userId, int? sourceLocationId)
         {
-            var hasPermissinoToCreateNewLocation = false;
+            var isNewLocation = false;
 
             // Stays zero for a new place, since there was nothing there before.
             var oldQuantity = default(decimal);
@@ -150,13 +150,13 @@ namespace DalraRo.Depot.Locations
                 };
 
                 _articleDepotLocations.Add(location.Id, articleDepotLocation);
-                hasPermissinoToCreateNewLocation = true;
+                isNewLocation = true;
             }
 
             _articleLocationRepository.SaveLocation(articleDepotLocation);
 
             // tylko nowe przypisanie artykułu do lokalizacji
-            if (hasPermissinoToCreateNewLocation)
+            if (isNewLocation)
             {
                 _articleLocationRepository.SaveNewLocationHistory(articleDepotLocation, userId, sourceLocationId);
             }
