@@ -327,15 +327,15 @@ namespace DalraRo.Integrations.BaseLinker.Helpers
                 return 0;
             }
 
-            int result1;
-            if (int.TryParse(fileName.Substring(start,end - start), out result1))
+            int index;
+            if (int.TryParse(fileName.Substring(start,end - start), out index))
             {
                 // Indexes above 15 count as invalid.
-                if (result1 > 15)
+                if (index > 15)
                 {
                     return -1;
                 }
-                return result1;
+                return index;
             }
 
             return -1;
