@@ -96,8 +96,6 @@ namespace DalraRo.Integrations.BaseLinker
         public static String SaveToJsonFile()
         {
 
-            var Props = typeof(Config).GetProperties();
-
             JObject jg = new JObject();
             jg.Add("Token", Config.Token);
             // An empty storage id is replaced with "bl_1" in Config itself, not only in the saved
@@ -121,8 +119,6 @@ namespace DalraRo.Integrations.BaseLinker
             jg.Add("AvaiableMethods", JToken.FromObject(Config.AvaiableMethods));
             jg.Add("ContractorId", Config.ContractorId);
             jg.Add("NormalizeImagesBeforeUpload", Config.NormalizeImagesBeforeUpload);
-
-            var dict = jg.SelectTokens("$..*").Where(t => !t.HasValues).ToDictionary(t => t.Path, t => t.ToString());
 
             var jsonString = jg.ToString();
             try

@@ -73,8 +73,6 @@ namespace DalraRo.Integrations.BaseLinker.Parameters.Products
         /// </summary>
         public override string ToJson()
         {
-            var m = this._productJson.ToJson();
-
             /// Depends how the based class has been parsed to json ( string property storage id is first because of BaseLinkerRequestParams )
 
             var prop2 = typeof(BaseLinkerRequestParams).GetProperty("StorageId");
@@ -85,8 +83,6 @@ namespace DalraRo.Integrations.BaseLinker.Parameters.Products
             var o3 = JObject.Parse(JsonConvert.SerializeObject(this._productJson));
             // AddFirst puts storage_id ahead of every product field in the output.
             o3.AddFirst(new JProperty(attr, this.StorageId));
-
-            var dict = o3.SelectTokens("$..*").Where(t => !t.HasValues).ToDictionary(t => t.Path, t => t.ToString());
 
             return o3.ToString();
         }

@@ -49,7 +49,6 @@ namespace DalraRo.Integrations.BaseLinker.Parameters.Products
             }
 
           var container = JObject.Parse(JsonConvert.SerializeObject(filter));
-          var dict = container.SelectTokens("$..*").Where(t => !t.HasValues).ToDictionary(t => t.Path, t => t.ToString());
           var attr= typeof(BaseLinkerRequestParams).GetProperty("StorageId").GetCustomAttributes(typeof(JsonPropertyAttribute), false).Where(x => x is JsonPropertyAttribute).Select(x => ((JsonPropertyAttribute)x).PropertyName).Single();
 
           // JObject.Add throws if the filter JSON already has a storage_id key.
