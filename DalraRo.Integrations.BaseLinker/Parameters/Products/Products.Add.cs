@@ -75,16 +75,16 @@ namespace DalraRo.Integrations.BaseLinker.Parameters.Products
         {
             /// Depends how the based class has been parsed to json ( string property storage id is first because of BaseLinkerRequestParams )
 
-            var prop2 = typeof(BaseLinkerRequestParams).GetProperty("StorageId");
+            var storageIdProperty = typeof(BaseLinkerRequestParams).GetProperty("StorageId");
             // Single throws if the attribute is removed from StorageId.
-            var attr = prop2.GetCustomAttributes(typeof(JsonPropertyAttribute), false).Where(x => x is JsonPropertyAttribute).Select(x => ((JsonPropertyAttribute)x).PropertyName).Single();
+            var attr = storageIdProperty.GetCustomAttributes(typeof(JsonPropertyAttribute), false).Where(x => x is JsonPropertyAttribute).Select(x => ((JsonPropertyAttribute)x).PropertyName).Single();
 
             // Adsding -- StorageId
-            var o3 = JObject.Parse(JsonConvert.SerializeObject(this._productJson));
+            var productObject = JObject.Parse(JsonConvert.SerializeObject(this._productJson));
             // AddFirst puts storage_id ahead of every product field in the output.
-            o3.AddFirst(new JProperty(attr, this.StorageId));
+            productObject.AddFirst(new JProperty(attr, this.StorageId));
 
-            return o3.ToString();
+            return productObject.ToString();
         }
 
 
