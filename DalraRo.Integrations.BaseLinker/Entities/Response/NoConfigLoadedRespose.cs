@@ -49,13 +49,13 @@ namespace DalraRo.Integrations.BaseLinker.Entities.Response
         /// </summary>
         public NoConfigLoadedRespose()
         {
-            ResponseError ReposponeError = new ResponseError();
-            ReposponeError.error_code = "NO_CONFIG_FILE";
-            ReposponeError.status = "ERROR";
+            ResponseError responseError = new ResponseError();
+            responseError.error_code = "NO_CONFIG_FILE";
+            responseError.status = Status.ERROR;
             // The message ends with the full path: the working directory joined with the
             // configured file path.
-            ReposponeError.error_message = STR_NO_CONFIG_FOUND + " " + System.IO.Path.Combine(Environment.CurrentDirectory, ConfigLoader.ConfigFilePath);
-            Content = JsonConvert.SerializeObject(ReposponeError);
+            responseError.error_message = STR_NO_CONFIG_FOUND + " " + System.IO.Path.Combine(Environment.CurrentDirectory, ConfigLoader.ConfigFilePath);
+            Content = JsonConvert.SerializeObject(responseError);
             // Runs after the message is built, so the path it reports is where the default file
             // goes.
             ConfigLoader.SaveToJsonFile();
