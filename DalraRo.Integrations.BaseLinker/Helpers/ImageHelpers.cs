@@ -45,8 +45,6 @@ namespace DalraRo.Integrations.BaseLinker.Helpers
                 return null;
             }
 
-            string base64 = null;
-
             using (System.Drawing.Image image = System.Drawing.Image.FromFile(path))
             {
                 using (MemoryStream m = new MemoryStream())
@@ -56,9 +54,7 @@ namespace DalraRo.Integrations.BaseLinker.Helpers
                     image.Save(m, image.RawFormat);
                     byte[] imageBytes = m.ToArray();
 
-                    base64 = Convert.ToBase64String(imageBytes);
-
-                    return base64;
+                    return Convert.ToBase64String(imageBytes);
                 }
             }
         }
@@ -80,9 +76,7 @@ namespace DalraRo.Integrations.BaseLinker.Helpers
             ms.Write(imageBytes, 0, imageBytes.Length);
             // The stream is not disposed, because GDI+ needs it open for as long as the image
             // lives.
-            System.Drawing.Image image = System.Drawing.Image.FromStream(ms, true);
-
-            return image;
+            return System.Drawing.Image.FromStream(ms, true);
         }
 
         /// <summary>
