@@ -53,8 +53,7 @@ namespace DalraRo.Integrations.BaseLinker.DB
             {
                 using (var connection = SVDBManager.OpenConnection())
                 {
-                    var ret = connection.Execute(sql, new { artId= artId });
-                    return ret;
+                    return connection.Execute(sql, new { artId= artId });
                 }
             }
             catch (Exception ex)
@@ -84,8 +83,7 @@ namespace DalraRo.Integrations.BaseLinker.DB
             {
                 using (var connection = SVDBManager.OpenConnection())
                 {
-                    var ret = connection.Execute(sql, param);
-                    return ret;
+                    return connection.Execute(sql, param);
                 }
             }
             catch (Exception ex)
@@ -110,8 +108,7 @@ namespace DalraRo.Integrations.BaseLinker.DB
             {
                 using (var connection = SVDBManager.OpenConnection())
                 {
-                    var ret = connection.Execute(sql, param);
-                    return ret;
+                    return connection.Execute(sql, param);
                 }
             }
             catch (Exception ex)
@@ -136,8 +133,7 @@ namespace DalraRo.Integrations.BaseLinker.DB
             {
                 using (var connection = SVDBManager.OpenConnection())
                 {
-                    var ret = connection.QuerySingleOrDefault<Article_BaseLinkerBase>(sql,new { articleId= articleId});
-                    return ret;
+                    return connection.QuerySingleOrDefault<Article_BaseLinkerBase>(sql,new { articleId= articleId});
                 }
             }
             catch (Exception ex)

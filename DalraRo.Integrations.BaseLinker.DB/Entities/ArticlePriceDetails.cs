@@ -44,7 +44,7 @@ namespace DalraRo.Integrations.BaseLinker.DB.Entities
         /// </summary>
         public static explicit operator ArticleDataRowMapped(ArticlePriceDetails articlePriceDetails)
         {
-            var a = new ArticleDataRowMapped(
+            return new ArticleDataRowMapped(
                 articlePriceDetails.ArticleId
                 , articlePriceDetails.DiscountGroupId
                 , articlePriceDetails.Prefix
@@ -52,8 +52,6 @@ namespace DalraRo.Integrations.BaseLinker.DB.Entities
                 , (int)articlePriceDetails.BaseSalesCurrencyId
                 , articlePriceDetails.BaseSalesPrice
                 , articlePriceDetails.BasePriceNegativeDiscountBoolean);
-
-            return a;
         }
     }
 }
