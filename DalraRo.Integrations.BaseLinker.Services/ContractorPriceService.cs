@@ -36,7 +36,7 @@ namespace DalraRo.Integrations.BaseLinker.Services
                 var indexDefaultMagazine = new ZWMagazyn().ZwrocGlownyMagazynFilii(contractor.Filia_id);
                 // Price details are looked up by the product's PrefixIndex, which this service
                 // passes as the nrMoToNet argument.
-                var articleCode = GetPriceDetails(article.PrefixIndex);
+                var articlePriceDetails = GetPriceDetails(article.PrefixIndex);
 
                 // Only the first element of Wyliczanie_ujemnego_rabatu is passed, so it must hold
                 // at least one element.
@@ -48,7 +48,7 @@ namespace DalraRo.Integrations.BaseLinker.Services
                         indexDefaultMagazine,
                         connection,
                         exchangeRates,
-                        (ArticleDataRowMapped)articleCode
+                        (ArticleDataRowMapped)articlePriceDetails
                     );
             }
         }
