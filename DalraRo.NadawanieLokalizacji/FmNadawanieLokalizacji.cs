@@ -46,7 +46,7 @@ namespace DalraRo.NadawanieLokalizacji
         {
             InitializeComponent();
 
-            var storages = ((IStorageProvider)new StorageProvider()).Get();
+            var storages = new StorageProvider().Get();
 
             if (storages.Count > 0)
             {
