@@ -22,17 +22,17 @@ namespace DalraRo.NadawanieLokalizacji.Providers
         {
             Dictionary<int, string> result = new Dictionary<int, string>();
 
-            foreach (var s in new ZWMagazyn().ZwrocDaneMagazynow(CLUzytkownik.Uzytkownik.UzytIdLubAdmin, CLOgolne.AktualnieWybranaFilia, false, MagazynyDostepne.UprawnienieMagazyn.Brak.ToString()).Rows.Cast<System.Data.DataRow>())
+            foreach (var row in new ZWMagazyn().ZwrocDaneMagazynow(CLUzytkownik.Uzytkownik.UzytIdLubAdmin, CLOgolne.AktualnieWybranaFilia, false, MagazynyDostepne.UprawnienieMagazyn.Brak.ToString()).Rows.Cast<System.Data.DataRow>())
             {
-                CLMagazyn s2 = new CLMagazyn(s);
+                CLMagazyn storage = new CLMagazyn(row);
 
                 // Only active, non-terminal stores are kept; holders of the PMG right see only
                 // branch-main stores unless they are admins.
-                if (s2.Aktywny && !s2.ObslugaTerminali && (!CLAkcja.SprawdzPrawo("PMG") || s2.GlownyDlaFilii != "N" || CLUzytkownik.Uzytkownik.Admin))
+                if (storage.Aktywny && !storage.ObslugaTerminali && (!CLAkcja.SprawdzPrawo("PMG") || storage.GlownyDlaFilii != "N" || CLUzytkownik.Uzytkownik.Admin))
                 {
                     // Indexer assignment, so a repeated store number keeps the last name instead
                     // of throwing.
-                    result[s2.NrMagazynu] = s2.Nazwa;
+                    result[storage.NrMagazynu] = storage.Nazwa;
                 }
             }
             return result;
