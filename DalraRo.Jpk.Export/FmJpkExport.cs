@@ -50,7 +50,7 @@ namespace DalraRo.Jpk.Export
         private TextBox jpkExportOutputTextBox;
         private Label warehouseLabel;
         private ComboBox warehouseComboBox;
-        private ComboBox comboBox1;
+        private ComboBox jpkFaVersionComboBox;
         private RadioButton jpkV7MRadioButton;
         private BackgroundWorker jpkV7MExportBackgroundWorker;
         private Label labelMonth;
@@ -110,7 +110,7 @@ namespace DalraRo.Jpk.Export
             warehouseComboBox.DataSource = new BindingSource(warehouses, null);
             warehouseComboBox.DisplayMember = "Value";
             warehouseComboBox.ValueMember = "Key";
-            comboBox1.SelectedIndex = 0;
+            jpkFaVersionComboBox.SelectedIndex = 0;
         }
 
         private void InitEventHandlers()
@@ -166,7 +166,7 @@ namespace DalraRo.Jpk.Export
                     CurrencySymbol = currency.Symbol,
                     DateFrom = dateFromDateTimePicker.Value,
                     DateTo = dateToDateTimePicker.Value,
-                    ExportVersion = comboBox1.SelectedItem.ToString()
+                    ExportVersion = jpkFaVersionComboBox.SelectedItem.ToString()
                 };
 
                 // The worker is started before the buttons are disabled. A second click cannot
@@ -460,7 +460,7 @@ namespace DalraRo.Jpk.Export
         {
             components = new Container();
             groupBox1 = new GroupBox();
-            comboBox1 = new ComboBox();
+            jpkFaVersionComboBox = new ComboBox();
             flowLayoutPanel1 = new FlowLayoutPanel();
             jpkFaRadionButton = new RadioButton();
             jpkMagRadioButton = new RadioButton();
@@ -505,7 +505,7 @@ namespace DalraRo.Jpk.Export
             //
             // groupBox1
             //
-            groupBox1.Controls.Add(comboBox1);
+            groupBox1.Controls.Add(jpkFaVersionComboBox);
             groupBox1.Controls.Add(flowLayoutPanel1);
             groupBox1.Location = new Point(3, 3);
             groupBox1.Name = "groupBox1";
@@ -514,15 +514,15 @@ namespace DalraRo.Jpk.Export
             groupBox1.TabStop = false;
             groupBox1.Text = "Typ Dokumentu";
             //
-            // comboBox1
+            // jpkFaVersionComboBox
             //
-            comboBox1.DropDownStyle = ComboBoxStyle.DropDownList;
-            comboBox1.FormattingEnabled = true;
-            comboBox1.Items.AddRange(new object[] { "v1", "v2", "v3", "v4" });
-            comboBox1.Location = new Point(77, 24);
-            comboBox1.Name = "comboBox1";
-            comboBox1.Size = new Size(43, 21);
-            comboBox1.TabIndex = 2;
+            jpkFaVersionComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
+            jpkFaVersionComboBox.FormattingEnabled = true;
+            jpkFaVersionComboBox.Items.AddRange(new object[] { "v1", "v2", "v3", "v4" });
+            jpkFaVersionComboBox.Location = new Point(77, 24);
+            jpkFaVersionComboBox.Name = "jpkFaVersionComboBox";
+            jpkFaVersionComboBox.Size = new Size(43, 21);
+            jpkFaVersionComboBox.TabIndex = 2;
             //
             // flowLayoutPanel1
             //
