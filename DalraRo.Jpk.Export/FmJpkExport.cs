@@ -174,7 +174,7 @@ namespace DalraRo.Jpk.Export
                 jpkFaExportBackgroundWorker.RunWorkerAsync(query);
                 ToggleButtonAndProgressBar(true);
                 // The chosen folder is saved at each export start as well as on close.
-                SavePodmiotDataToFile();
+                SaveOutputPath();
             }
             else if (jpkMagRadioButton.Checked)
             {
@@ -190,7 +190,7 @@ namespace DalraRo.Jpk.Export
 
                 jpkMagExportBackgroundWorker.RunWorkerAsync(query);
                 ToggleButtonAndProgressBar(true);
-                SavePodmiotDataToFile();
+                SaveOutputPath();
             }
             else if (jpkV7MRadioButton.Checked)
             {
@@ -202,7 +202,7 @@ namespace DalraRo.Jpk.Export
 
                 jpkV7MExportBackgroundWorker.RunWorkerAsync(query);
                 ToggleButtonAndProgressBar(true);
-                SavePodmiotDataToFile();
+                SaveOutputPath();
             } else
             {
                 ToggleButtonAndProgressBar(false);
@@ -386,10 +386,10 @@ namespace DalraRo.Jpk.Export
 
         private void FmJpkExport_FormClosing(object sender, FormClosingEventArgs e)
         {
-            SavePodmiotDataToFile();
+            SaveOutputPath();
         }
 
-        private void SavePodmiotDataToFile()
+        private void SaveOutputPath()
         {
             // Assumes LoadConfig has run; with the parameterless constructor, _config is null and
             // this throws.
