@@ -323,7 +323,7 @@ namespace DalraRo.Integrations.BaseLinker.GUI.Forms
             if (result == DialogResult.Yes)
             {
               ProductsCmd productsCmd = new ProductsCmd();
-                    var tmp = new List<Article_BaseLinkerBase>();
+                    var deletedLinks = new List<Article_BaseLinkerBase>();
 
                 foreach (var item in _selectedProducts)
                 {
@@ -335,7 +335,7 @@ namespace DalraRo.Integrations.BaseLinker.GUI.Forms
                     var resp = JsonConvert.DeserializeObject<ResponseBase>(RestResponse.Content);
                     if (resp?.Status == Status.SUCCESS)
                     {
-                        tmp.Add(new Article_BaseLinkerBase()
+                        deletedLinks.Add(new Article_BaseLinkerBase()
                         { 
                                 CategoryId = item.CategoryId.ToString(),
                                 ProductId = item.Id,
@@ -350,7 +350,7 @@ namespace DalraRo.Integrations.BaseLinker.GUI.Forms
 
                 // Only the links for products the service confirmed as deleted are cleared
                 // locally. The count returned is compared with the number of selected products.
-                int count = new Article_BaseLinkerService().ClearArticle_BaseLinkerCommand(tmp);                
+                int count = new Article_BaseLinkerService().ClearArticle_BaseLinkerCommand(deletedLinks);                
                 // Any mismatch, including a single failed remote delete, adds one summary error
                 // instead of the success message.
                 if (count != _selectedProducts.Count)   errorMessages.Add(STR_MSG_ERROR_DELETE_COUNTER_MISMATCH);    
