@@ -211,8 +211,7 @@ namespace DalraRo.Integrations.BaseLinker.GUI.Forms
         {
             this.SuspendLayout();
             // With no product for this id, or no reply, the product shown last stays.
-            var product = ProductHelper.GetProducts(new System.Collections.Generic.List<string>() { _product.Id })?.FirstOrDefault() ?? _product;
-            _product = product;
+            _product = ProductHelper.GetProducts(new System.Collections.Generic.List<string>() { _product.Id })?.FirstOrDefault() ?? _product;
             ucProductDetailsTab.Load(_product);
             ucProductDetailsTab.Invalidate();
             this.ResumeLayout();

@@ -222,8 +222,7 @@ namespace DalraRo.Integrations.BaseLinker.GUI.Forms
         }
         private void HandleErrorResponse(IRestResponse errorResponse)
         {
-              string _errorMessages = ResponseHelper.HandleErrorResponse(errorResponse);
-              errorMessages.Add(_errorMessages);
+              errorMessages.Add(ResponseHelper.HandleErrorResponse(errorResponse));
              
         }
         private void clvBaseLinkerProducts_PopItemContextMenu(object sender, ContainerListViewEventArgs e)
@@ -258,8 +257,7 @@ namespace DalraRo.Integrations.BaseLinker.GUI.Forms
             if (clvArticlesAvaiableForBaseLinker.SelectedItems.Count != 1) return;
 
             Article_BaseLinker article_BaseLinker = (Article_BaseLinker)clvArticlesAvaiableForBaseLinker.SelectedItems[0].Tag;
-            Entities.Category _category = blCategories.SelectedCategory;
-            blEditForm = new BaseLinkerEditDetailsProductForm(article_BaseLinker.ArtId, _category);
+            blEditForm = new BaseLinkerEditDetailsProductForm(article_BaseLinker.ArtId, blCategories.SelectedCategory);
             blEditForm.Categories = _categories; 
             blEditForm.ShowDialog();
            
