@@ -17,6 +17,7 @@ using System;
 using System.Windows.Forms;
 using Newtonsoft.Json;
 using DalraRo.Integrations.BaseLinker.Events;
+using DalraRo.Integrations.BaseLinker.GUI.Enum;
 using System.Collections.Generic;
 using System.Linq;
 using RestSharp;
@@ -120,8 +121,8 @@ namespace DalraRo.Integrations.BaseLinker.GUI.Forms
             {
                 ContainerListViewItem clvi = clvArticlesAvaiableForBaseLinker.Items.Add("");
                 clvi.Tag = item;
-                clvi.SubItems[0].Text = item.PrefixIndex;
-                clvi.SubItems[1].Text = item.Name;      
+                clvi.SubItems[(int)AvaiableArticlesColumns.PrefiksIndeks].Text = item.PrefixIndex;
+                clvi.SubItems[(int)AvaiableArticlesColumns.Nazwa].Text = item.Name;      
             }
 
             clvArticlesAvaiableForBaseLinker.EndUpdate();
