@@ -137,8 +137,8 @@ namespace DalraRo.Integrations.BaseLinker.GUI.Forms
 
             // An article with a product id is already linked. Those ids are used to fetch product
             // details for the right list.
-            List<string> productId = _articles_baselinker.Where(p => p.ProductId != null && p.ProductId != "").Select(x => x.ProductId).ToList();
-            _products = ProductHelper.GetProducts(productId);
+            List<string> productIds = _articles_baselinker.Where(p => p.ProductId != null && p.ProductId != "").Select(x => x.ProductId).ToList();
+            _products = ProductHelper.GetProducts(productIds);
 
             clvBaseLinkerProducts.BeginUpdate();
             clvBaseLinkerProducts.Items.Clear();
