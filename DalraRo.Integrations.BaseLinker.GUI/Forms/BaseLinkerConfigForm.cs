@@ -46,7 +46,7 @@ namespace DalraRo.Integrations.BaseLinker.GUI.Forms
             // meaningful when file logging is on.
             lblLinkLogFileName.Enabled = cbLogToFile.Checked = Config.LogToLocalFile; 
             // The log path is fixed next to the executable; it is not taken from the config.
-            LogFilePath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory,"LogRequest.log");
+            LogFilePath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory,RequestResponseLogger.LogFileName);
             lblLinkLogFileName.Text = "Otwórz plik logów : " + LogFilePath;
         }
 
