@@ -67,10 +67,10 @@ namespace DalraRo.Integrations.BaseLinker.GUI.Controls
         {
             // Tag must be null or a PictureGalleryImageInformation; any other type makes this cast
             // throw InvalidCastException.
-            var bdobj = (PictureGalleryImageInformation)Tag;
-            if (bdobj != null)
+            var imageInfo = (PictureGalleryImageInformation)Tag;
+            if (imageInfo != null)
             {
-                var preview = new PicturePreviewForm(bdobj.OriginalPath);
+                var preview = new PicturePreviewForm(imageInfo.OriginalPath);
                 // Blocks until the preview closes, which a click on the picture does.
                 preview.ShowDialog();
                 preview.Dispose();
