@@ -557,17 +557,17 @@ namespace DalraRo.Integrations.BaseLinker.GUI.Controls
                 imageCodes.Add("data:" + ImageHelpers.ImageToBase64(imgInfo.OriginalPath));
             }
 
-            foreach (PictureGalleryImageInformation imgifno in picGalSource.SelectedImagesInformation)
+            foreach (PictureGalleryImageInformation imgInfo in picGalSource.SelectedImagesInformation)
             {
-                if (imgifno != null)
+                if (imgInfo != null)
                 {
                     if (Config.NormalizeImagesBeforeUpload)
                     {
                         // Normalization replaces OriginalPath on the gallery item itself, so later
                         // uses of this item read the normalized file rather than the picked one.
-                        imgifno.OriginalPath = ImageHelpers.NormalizeImage(imgifno.OriginalPath, String.Empty, 100, 2560, 2560);
+                        imgInfo.OriginalPath = ImageHelpers.NormalizeImage(imgInfo.OriginalPath, String.Empty, 100, 2560, 2560);
                     }
-                    imageCodes.Add("data:" + ImageHelpers.ImageToBase64(imgifno.OriginalPath));
+                    imageCodes.Add("data:" + ImageHelpers.ImageToBase64(imgInfo.OriginalPath));
                 }
             }
 
