@@ -172,7 +172,7 @@ namespace DalraRo.Integrations.BaseLinker.GUI.Controls
                     string[] loadedFiles = fileDlg.FileNames;
                     // Drops the placeholder entry. An empty result means a folder was picked
                     // rather than files.
-                    loadedFiles = loadedFiles.Where(x => !x.Contains(STR_MSG_PICK_UP_FILES_OR_FOLDER)).Select(x => x).ToArray();
+                    loadedFiles = loadedFiles.Where(x => !x.Contains(STR_MSG_PICK_UP_FILES_OR_FOLDER)).ToArray();
 
                     //if no real filenames were gotten, a folder was selected
                     if (loadedFiles == null || loadedFiles.Length == 0)
@@ -514,7 +514,7 @@ namespace DalraRo.Integrations.BaseLinker.GUI.Controls
             SetWaitCursor();
             // The wait cursor is already set here, so it stays on while the confirmation box is
             // open.
-            List<string> picturesToDelete = picGalBaseLinker.SelectedImagesInformation.Select(picinfo => picinfo.Name).ToList(); ;
+            List<string> picturesToDelete = picGalBaseLinker.SelectedImagesInformation.Select(picinfo => picinfo.Name).ToList();
 
             if (MessageBox.Show(string.Format(STR_MSG_DELETE_IMAGES, picturesToDelete.Count()), STR_MSG_DELETE_IMAGES_TITLE, MessageBoxButtons.YesNo, MessageBoxIcon.Information) == DialogResult.Yes)
             {

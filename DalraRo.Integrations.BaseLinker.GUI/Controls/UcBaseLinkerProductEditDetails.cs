@@ -229,7 +229,7 @@ namespace DalraRo.Integrations.BaseLinker.GUI.Controls
 
             // This is a placeholder entry with Value -1. It sits at index 0 and is selected until
             // an article's rate replaces it.
-            TaxRate undefinedTaxRate = new TaxRate("Stawka VAT", -(1));
+            TaxRate undefinedTaxRate = new TaxRate("Stawka VAT", -1);
             this.cbTaxRate.SelectedText = undefinedTaxRate.Name;
 
             taxRates.Insert(0, undefinedTaxRate);

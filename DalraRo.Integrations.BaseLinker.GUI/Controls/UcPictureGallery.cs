@@ -327,7 +327,7 @@ namespace DalraRo.Integrations.BaseLinker.GUI.Controls
             spb.TabStop = false;
             // Each box starts with its own copy of the placeholder image. Disposing a box's image
             // therefore leaves EmptyImage usable for later boxes.
-            spb.Image = (Image)new Bitmap(EmptyImage);
+            spb.Image = new Bitmap(EmptyImage);
             spb.SizeMode = PictureBoxSizeMode.Zoom;
 
             spb.Tag = null;
@@ -414,7 +414,7 @@ namespace DalraRo.Integrations.BaseLinker.GUI.Controls
                         // no match, or with several matches, keeps its placeholder.
                         if (_imagesInfo.Values.Where(iInfo => iInfo.Index == spb.Index).Count() == 1)
                         {
-                            var imageInfo = _imagesInfo.Values.Where(iInfo => iInfo.Index == spb.Index).Select(iInfo => iInfo).Single();
+                            var imageInfo = _imagesInfo.Values.Where(iInfo => iInfo.Index == spb.Index).Single();
                             
                             // Releases the placeholder copy before a loaded picture replaces it.
                             spb.Image.Dispose();
